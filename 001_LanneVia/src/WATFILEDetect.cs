@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+
+namespace LanneVia
+{
+    public class SELRALINFileDetectItem
+    {
+        public FileSystemEventArgs fsArg;
+    }
+    public class SELRALINFileDetect
+    {
+        private List<FileSystemWatcher> m_wacher = new List<FileSystemWatcher>();
+        private List<SELRALINFileDetectItem> m_Item = new List<SELRALINFileDetectItem>();
+        public SELRALINFileDetect()
+        {
+            AddFolder(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + "\\");
+        }
+        public void AddFolder(string _strName)
+        {
+            AddFolder(_strName, "*.*");
+        }
+        public void AddFolder(string _strName, string _filter)
+        {
+            FileSystemWatcher fsw = new FileSystemWatcher(_strName, _filter);
+            fsw.Created += fsw_Created;
+            fsw.NotifyFilter = (NotifyFilters.FileName | (NotifyFilters.DirectoryName | (NotifyFilters.LastWrite | NotifyFilters.LastAccess)));
+            fsw.EnableRaisingEvents = true;
+            m_wacher.Add(fsw);
+        }
+
+        private void Add(SELRALINFileDetectItem w)
+        {
+            foreach (SELRALINFileDetectItem item in m_Item)
+            {
+                if (item.fsArg.FullPath == w.fsArg.FullPath)
+                    return;
+            }
+            m_Item.Add(w);
+        }
+
+
+        private void fsw_Created(object sender, FileSystemEventArgs e)
+        {
+            try
+            {
+                var detectItem = new SELRALINFileDetectItem();
+                detectItem.fsArg = e;
+                Add(detectItem);
+                FileAttributes attr = File.GetAttributes(e.FullPath);
+                if ((attr & FileAttributes.Directory) == FileAttributes.Directory)
+                {
+                    Trace.Write("폴더 생성:" + e.FullPath);
+                    AddFolder(e.FullPath);
+                }
+                else
+                {
+                    Trace.Write("파일 생성:" + e.FullPath);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private FileSystemWatcher this[int index]
+        {
+            get
+            {
+                try
+                {
+                    return m_wacher[index];
+                }
+                catch
+                {
+                    return null;
+                }
+            }
+            set
+            {
+                try
+                {
+                    m_wacher[index] = value;
+                }
+                catch
+                {
+                }
+            }
+        }
+
+        public List<SELRALINFileDetectItem> Items
+        {
+            get { return m_Item; }
+            set { m_Item = value; }
+        }
+    }
+}

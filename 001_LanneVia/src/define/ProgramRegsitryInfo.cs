@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+namespace LanneVia.define
+{
+    public class ProgramRegsitryInfo
+    {
+        public RegistryHive Hive;
+        public RegistryView RegView;
+        public string KeyName;
+        public string Publisher;        
+
+        /// <summary>
+        /// Hive and RegView keep their zero defaults, and Publisher stays null.
+        /// </summary>
+        public ProgramRegsitryInfo(string _k)
+        {
+            KeyName = _k;
+        }
+
+        public ProgramRegsitryInfo(RegistryHive _h, string _k, string _p)
+        {
+            Hive = _h;
+            KeyName = _k;
+            Publisher = _p;
+        }
+    }
+}
