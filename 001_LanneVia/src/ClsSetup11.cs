@@ -79,7 +79,7 @@ namespace LanneVia
 			}
 			catch (Exception _ex)
 			{
-				SELRALINEnviroment.TraceString(_ex.Message + ": xml파일을 찾지 못할경우 default값이 들어있는 해쉬테이블을 리턴한다.");
+				LanneViaUtil2s.TraceString(_ex.Message + ": xml파일을 찾지 못할경우 default값이 들어있는 해쉬테이블을 리턴한다.");
 				//ini파일에 해당하는 내용의 xml file이 없을 경우 
 				File.Delete(XML_PATH);
 			}

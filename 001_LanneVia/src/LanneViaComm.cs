@@ -31,37 +31,37 @@ namespace LanneVia
 
         public static System.Drawing.Color GetTextColor(CalroDex.ProgramFlag sFlag)
         {
-            if (sFlag == CalroDex.ProgramFlag.AD
-                || sFlag == CalroDex.ProgramFlag.Virus
-                || sFlag == CalroDex.ProgramFlag.BadProgram
-                || sFlag == CalroDex.ProgramFlag.HelperSearch
-                || sFlag == CalroDex.ProgramFlag.Spyware
-                || sFlag == CalroDex.ProgramFlag.Adware
-                || sFlag == CalroDex.ProgramFlag.Moneyback
-                || sFlag == CalroDex.ProgramFlag.Shopping
-                || sFlag == CalroDex.ProgramFlag.Sponsor
-                || sFlag == CalroDex.ProgramFlag.Pay
-                || sFlag == CalroDex.ProgramFlag.MsgServer
-                || sFlag == CalroDex.ProgramFlag.Grid
-                || sFlag == CalroDex.ProgramFlag.Toolbar
-                || sFlag == CalroDex.ProgramFlag.Delete
+            if (sFlag == CalroDex.ProgramFlag.광고
+                || sFlag == CalroDex.ProgramFlag.바이러스
+                || sFlag == CalroDex.ProgramFlag.제거
+                || sFlag == CalroDex.ProgramFlag.검색도우미
+                || sFlag == CalroDex.ProgramFlag.스파이웨어
+                || sFlag == CalroDex.ProgramFlag.애드웨어
+                || sFlag == CalroDex.ProgramFlag.적립금
+                || sFlag == CalroDex.ProgramFlag.쇼핑
+                || sFlag == CalroDex.ProgramFlag.스폰서
+                || sFlag == CalroDex.ProgramFlag.유료
+                || sFlag == CalroDex.ProgramFlag.주의
+                || sFlag == CalroDex.ProgramFlag.그리드
+                || sFlag == CalroDex.ProgramFlag.툴바
+                || sFlag == CalroDex.ProgramFlag.삭제
                 )
                 return Color.Red;
 
-            else if (sFlag == CalroDex.ProgramFlag.Vaccine
-                || sFlag == CalroDex.ProgramFlag.ESSENTAL
-                || sFlag == CalroDex.ProgramFlag.Driver
-                || sFlag == CalroDex.ProgramFlag.Recommand
-                || sFlag == CalroDex.ProgramFlag.Update
-                || sFlag == CalroDex.ProgramFlag.WebSecurity
+            else if (sFlag == CalroDex.ProgramFlag.백신
+                || sFlag == CalroDex.ProgramFlag.필수
+                || sFlag == CalroDex.ProgramFlag.드라이버
+                || sFlag == CalroDex.ProgramFlag.추천
+                || sFlag == CalroDex.ProgramFlag.업데이트
+                || sFlag == CalroDex.ProgramFlag.웹보안
                 )
                 return Color.Green;
 
-            else if (sFlag == CalroDex.ProgramFlag.DevTool
-                || sFlag == CalroDex.ProgramFlag.Optional
-                || sFlag == CalroDex.ProgramFlag.Game
-                || sFlag == CalroDex.ProgramFlag.Video
-                || sFlag == CalroDex.ProgramFlag.Choice
+            else if (sFlag == CalroDex.ProgramFlag.개발툴
+                || sFlag == CalroDex.ProgramFlag.선택
+                || sFlag == CalroDex.ProgramFlag.게임
+                || sFlag == CalroDex.ProgramFlag.동영상
+                || sFlag == CalroDex.ProgramFlag.지정
                 )
                 return Color.Blue;
 

@@ -493,9 +493,9 @@ namespace LanneVia
             _strData = _strData.Replace("C:\\windows\\", "C:\\WINDOWS\\");
             foreach (Environment.SpecialFolder enfolder in folderName)
             {
-                // GetFolderPath returns an empty string for a folder that does not exist.
-                // IndexOf("") is 0, so an empty value gets through this check.
-                if (_strData.IndexOf(System.Environment.GetFolderPath(enfolder)) < 0)
+                // GetFolderPath returns an empty string for a folder that does not exist. Such a
+                // folder is skipped, because Replace cannot take an empty value.
+                if (string.IsNullOrEmpty(System.Environment.GetFolderPath(enfolder)) || _strData.IndexOf(System.Environment.GetFolderPath(enfolder)) < 0)
                 {
                     continue;
                 }
@@ -996,41 +996,41 @@ namespace LanneVia
             // Null, empty and whitespace-only flags all map to None. Unknown text maps to etc.
             if (string.IsNullOrWhiteSpace(strFlag))
             {
-                return ProgramFlag.None;
+                return ProgramFlag.UnKnown;
             }
             switch (strFlag)
             {
-                case "": return ProgramFlag.None;
-                case " ": return ProgramFlag.None;
-                case "  ": return ProgramFlag.None;
-                case "제거": return ProgramFlag.Remove;
-                case "광고": return ProgramFlag.Ad;
-                case "바이러스": return ProgramFlag.Virus;
-                case "삭제": return ProgramFlag.Drop;
-                case "검색도우미": return ProgramFlag.SearchHelp;
-                case "스파이웨어": return ProgramFlag.Spyware;
-                case "애드웨어": return ProgramFlag.Adware;
-                case "쇼핑": return ProgramFlag.Shoping;
-                case "적립금": return ProgramFlag.EarnMoney;
-                case "스폰서": return ProgramFlag.Sponser;
-                case "유료": return ProgramFlag.Pay;
-                case "그리드": return ProgramFlag.Grid;
-                case "툴바": return ProgramFlag.Toolbar;
-                case "웹보안": return ProgramFlag.Helper;
-                case "주의": return ProgramFlag.Warning;
-                case "지정": return ProgramFlag.Any;
-                case "자동": return ProgramFlag.Auto;
-                case "개발툴": return ProgramFlag.DevTool;
-                case "백신": return ProgramFlag.VAC;
-                case "필수": return ProgramFlag.Necessary;
-                case "드라이버": return ProgramFlag.Driver;
-                case "추천": return ProgramFlag.Recomm;
-                case "업데이트": return ProgramFlag.Update;
-                case "선택": return ProgramFlag.Select;
-                case "미사용": return ProgramFlag.Unused;
-                case "게임": return ProgramFlag.Game;
-                case "동영상": return ProgramFlag.VideoPlay;
-                default: return ProgramFlag.etc;
+                case "": return ProgramFlag.UnKnown;
+                case " ": return ProgramFlag.UnKnown;
+                case "  ": return ProgramFlag.UnKnown;
+                case "제거": return ProgramFlag.제거;
+                case "광고": return ProgramFlag.광고;
+                case "바이러스": return ProgramFlag.바이러스;
+                case "삭제": return ProgramFlag.삭제;
+                case "검색도우미": return ProgramFlag.검색도우미;
+                case "스파이웨어": return ProgramFlag.스파이웨어;
+                case "애드웨어": return ProgramFlag.애드웨어;
+                case "쇼핑": return ProgramFlag.쇼핑;
+                case "적립금": return ProgramFlag.적립금;
+                case "스폰서": return ProgramFlag.스폰서;
+                case "유료": return ProgramFlag.유료;
+                case "그리드": return ProgramFlag.그리드;
+                case "툴바": return ProgramFlag.툴바;
+                case "웹보안": return ProgramFlag.웹보안;
+                case "주의": return ProgramFlag.주의;
+                case "지정": return ProgramFlag.지정;
+                case "자동": return ProgramFlag.자동;
+                case "개발툴": return ProgramFlag.개발툴;
+                case "백신": return ProgramFlag.백신;
+                case "필수": return ProgramFlag.필수;
+                case "드라이버": return ProgramFlag.드라이버;
+                case "추천": return ProgramFlag.추천;
+                case "업데이트": return ProgramFlag.업데이트;
+                case "선택": return ProgramFlag.선택;
+                case "미사용": return ProgramFlag.미사용;
+                case "게임": return ProgramFlag.게임;
+                case "동영상": return ProgramFlag.동영상;
+                default: return ProgramFlag.알수없음;
             }
 
         }
@@ -1219,19 +1219,19 @@ namespace LanneVia
             switch (_sFlag)
             {
 
-                case ProgramFlag.Virus: return true;
-                case ProgramFlag.Toolbar: return true;
-                case ProgramFlag.Ad: return true;
-                case ProgramFlag.Pay: return true;
-                case ProgramFlag.Drop: return true;
-                case ProgramFlag.SearchHelp: return true;
-                case ProgramFlag.Adware: return true;
-                case ProgramFlag.Spyware: return true;
-                case ProgramFlag.Shoping: return true;
-                case ProgramFlag.Sponser: return true;
-                case ProgramFlag.EarnMoney: return true;
-                case ProgramFlag.Grid: return true;
-                case ProgramFlag.Warning: return true;
+                case ProgramFlag.바이러스: return true;
+                case ProgramFlag.툴바: return true;
+                case ProgramFlag.광고: return true;
+                case ProgramFlag.유료: return true;
+                case ProgramFlag.삭제: return true;
+                case ProgramFlag.검색도우미: return true;
+                case ProgramFlag.애드웨어: return true;
+                case ProgramFlag.스파이웨어: return true;
+                case ProgramFlag.쇼핑: return true;
+                case ProgramFlag.스폰서: return true;
+                case ProgramFlag.적립금: return true;
+                case ProgramFlag.그리드: return true;
+                case ProgramFlag.주의: return true;
 
             }
             return false;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using GarleRo.DB;
-using GarleRo.WIN;
 using GarleRo;
 using Microsoft.Win32;
 using CalroDex;

@@ -547,7 +547,7 @@ namespace LanneVia
             }
             catch (Exception ex)
             {
-                SELRALINEnviroment.AddDebug("예외 발생: 레지스트리 읽기 ReadTo_PROGRAM_ADD_DEL:" + ex.Message);
+                LanneViaUtil2s.TraceString("예외 발생: 레지스트리 읽기 ReadTo_PROGRAM_ADD_DEL:" + ex.Message);
             }
 
 

@@ -1,3 +1,5 @@
+using SELRALINListView_;
+
 namespace SELRALINRecentImages
 {
     partial class frmMain

@@ -7,6 +7,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Linq;
 using System.Diagnostics;
+using CalroDex;
 
 namespace LanneVia._05_Process
 {
@@ -509,6 +510,7 @@ namespace LanneVia._05_Process
             {
                 s.Write(strb);
             }     
+            ReloadFilter();
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ namespace LanneVia._09_Remove
                 // on text that is not a number or lies outside -32768..32767. Removing several
                 // selected rows one by one uses IDs read before the first removal, so the list
                 // must not be refreshed inside this loop.
-                m_recentImages.RemoveAt(Convert.ToInt16(item.SubItems[CHID.Index].Text));
+                m_recentImages.RemoveByID(Convert.ToInt16(item.SubItems[CHID.Index].Text));
             }
             RefreshView();
         }
