@@ -110,9 +110,34 @@ namespace Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
-        public static ToolStripItem Button(ToolStrip strip, string name)
+        /// <summary>The main window, shown, on the given page.</summary>
+        public static LanneVia.frmMain OpenPage(LanneVia.PageName page)
         {
-            return strip.Items[name];
+            LanneVia.frmMain frm = new LanneVia.frmMain();
+            frm.Show();
+            frm.ShowPage(page);
+            Application.DoEvents();
+            return frm;
+        }
+
+        /// <summary>Clicks a button of the page's toolbar that the main window hosts.</summary>
+        public static void Click(Form frm, string button)
+        {
+            ToolStrip strip = (ToolStrip)Find<Panel>(frm, "pnlToolbar").Controls[0];
+            strip.Items[button].PerformClick();
+            Application.DoEvents();
+        }
+
+        public static void Select(ListView lv, int index)
+        {
+            lv.SelectedItems.Clear();
+            lv.Items[index].Selected = true;
+            Application.DoEvents();
+        }
+
+        public static string[] Column(ListView lv, int column)
+        {
+            return lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).OrderBy(t => t).ToArray();
         }
     }
 }

@@ -191,10 +191,14 @@ namespace System.Management
         }
 
         /// <summary>
-        /// The oldest entry of /etc: the system's files were written when it was installed.
+        /// When the package manager wrote its first file list (Debian's dpkg), else the oldest
+        /// entry of /etc: both are written when the system is installed.
         /// </summary>
         static DateTime InstallDate()
         {
+            DirectoryInfo dpkg = new DirectoryInfo("/var/lib/dpkg/info");
+            if (dpkg.Exists)
+                return dpkg.EnumerateFiles("*.list").Min(fi => fi.LastWriteTime);
             return new DirectoryInfo("/etc").EnumerateFileSystemInfos().Min(fi => fi.LastWriteTime);
         }
 
