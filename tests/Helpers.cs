@@ -120,6 +120,12 @@ namespace Tests
             return frm;
         }
 
+        /// <summary>The page the main window shows now.</summary>
+        public static Form Page(Form frm)
+        {
+            return Find<Panel>(frm, "pnlPage").Controls.Cast<Form>().Single(f => f.Visible);
+        }
+
         /// <summary>Clicks a button of the page's toolbar that the main window hosts.</summary>
         public static void Click(Form frm, string button)
         {
