@@ -15,7 +15,6 @@ namespace Tests
 
         public MainWindowTests()
         {
-            Env.NewRecentFolder();
             File.Delete(m_setupPath);
         }
 
@@ -26,10 +25,7 @@ namespace Tests
 
         static frmMain Open()
         {
-            frmMain frm = new frmMain();
-            frm.Show();
-            Application.DoEvents();
-            return frm;
+            return Env.OpenPage(PageName.None);
         }
 
         [Fact]
