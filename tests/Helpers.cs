@@ -110,14 +110,15 @@ namespace Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
-        /// <summary>The main window, shown, on the given page (with a Recent folder, as Windows has).</summary>
+        /// <summary>The main window, shown (on the given page), with a Recent folder as Windows has.</summary>
         public static LanneVia.frmMain OpenPage(LanneVia.PageName page)
         {
             if (Registry.GetValue(ShellFolders, "Recent", null) == null)
                 NewRecentFolder();
             LanneVia.frmMain frm = new LanneVia.frmMain();
             frm.Show();
-            frm.ShowPage(page);
+            if (page != LanneVia.PageName.None)
+                frm.ShowPage(page);
             Application.DoEvents();
             return frm;
         }
