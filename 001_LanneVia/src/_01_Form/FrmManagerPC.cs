@@ -101,7 +101,7 @@ namespace LanneVia._01_Form
 				Process p = null;
 				if ("컴퓨터 정보" == selected.Text)
 				{
-					p = Process.Start(Application.StartupPath + "\\WATPCInfo.exe");
+					p = Process.Start(System.IO.Path.Combine(Application.StartupPath, "WATPCInfo.exe"));
 				}
 				if ("컴퓨터 사용 시간" == selected.Text)
 				{
@@ -109,7 +109,7 @@ namespace LanneVia._01_Form
 				}
 				if ("Internet Explorer 기록" == selected.Text)
 				{
-					p = Process.Start(Application.StartupPath + "\\EvtaBex.exe");
+					p = Process.Start(System.IO.Path.Combine(Application.StartupPath, "EvtaBex.exe"));
 				}
 				// WaitForExit blocks the UI thread until the launched tool closes.
 				if (null != p)
