@@ -40,6 +40,7 @@ namespace LanneViaServer
         public void Start()
         {
             m_listener = new TcpListener(IPAddress.Parse(Address), Port);
+            m_listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             m_listener.Start();
             Thread accept = new Thread(AcceptLoop);
             accept.IsBackground = true;
