@@ -5,6 +5,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LanneVia;
+using LanneVia._01_Form;
+using LanneVia._09_Remove;
 using Xunit;
 
 namespace Tests
@@ -60,7 +62,7 @@ namespace Tests
         {
             using (frmMain frm = Open())
             {
-                Assert.Equal(PageName.Remove_Docs, frm.NowPage);
+                Assert.IsType<FrmRecentDoc>(Env.Page(frm));
                 frm.Location = new Point(40, 30);
                 frm.Size = new Size(700, 500);
                 frm.ShowPage(PageName.Remove_Movies);
@@ -68,7 +70,7 @@ namespace Tests
             }
             using (frmMain frm = Open())
             {
-                Assert.Equal(PageName.Remove_Movies, frm.NowPage);
+                Assert.IsType<FrmRecentMovie>(Env.Page(frm));
                 Assert.Equal(new Size(700, 500), frm.Size);
                 Assert.Equal(new Point(40, 30), frm.Location);
                 frm.Close();

@@ -65,11 +65,6 @@ namespace LanneVia
             pnlPage.Controls.Add(page);
         }
 
-        public PageName NowPage
-        {
-            get { return m_factory.NowPage; }
-        }
-
         /// <summary>
         /// 페이지를 바꾸고 그 페이지의 제목, 설명, 도움말, 툴바를 보인다.
         /// 이 소스에 없는 페이지는 첫 페이지로 대신한다.
