@@ -86,23 +86,26 @@ namespace Tests
             return true;
         }
 
+        /// <summary>The caption of the MessageBox that CloseMessageBox closed, once it has.</summary>
+        public static string ClosedCaption;
+
         /// <summary>Runs the action and closes the first MessageBox it opens; returns its caption.</summary>
         public static string CloseMessageBox(Action action)
         {
-            string text = null;
+            ClosedCaption = null;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
                 if (box == null) return;
-                text = box.Text;
+                ClosedCaption = box.Text;
                 timer.Stop();
                 box.Close();
             };
             timer.Start();
             action();
             timer.Dispose();
-            return text;
+            return ClosedCaption;
         }
 
         public static T Find<T>(Control parent, string name) where T : Control

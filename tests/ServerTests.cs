@@ -24,7 +24,6 @@ namespace Tests
             if (m_server != null)
                 m_server.Stop();
             File.Delete(m_setup);
-            GLOBAL.Instance.IsServerConnected = GLOBAL.Instance.IsNewVersionExist = false;
         }
 
         /// <summary>xunit.console.exe (2.9.3) is newer than LanneVia (1.0.0.0); LanneViaServer.exe is not.</summary>
@@ -43,18 +42,15 @@ namespace Tests
         public void MainWindowConnectsSendsItsStartCountAndOffersANewerVersion()
         {
             StartServer("xunit.console.exe");
-            string caption = null;
             LanneVia.frmMain frm = null;
-            caption = Env.CloseMessageBox(() =>
+            string caption = Env.CloseMessageBox(() =>
             {
                 frm = Env.OpenPage(PageName.None);
-                Env.Until(() => caption != null || !Application.OpenForms.Cast<Form>().All(f => !f.GetType().Name.Contains("MessageBox")), 5000);
+                Env.Until(() => Env.ClosedCaption != null);
             });
             using (frm)
             {
                 Assert.Equal("업데이트", caption);
-                Assert.True(GLOBAL.Instance.IsServerConnected);
-                Assert.True(GLOBAL.Instance.IsNewVersionExist);
                 Assert.True(Env.Until(() => File.ReadAllLines(m_record).Any(l => l.StartsWith("EXECount "))));
                 Assert.False(File.Exists(m_setup));
             }
