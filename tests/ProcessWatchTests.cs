@@ -61,6 +61,8 @@ namespace Tests
                 Assert.Contains(tail, text);
 
                 Env.Select(lv, Row(lv, sleep).Index);
+                lv.ContextMenuStrip.Items["tsmiCopyName"].PerformClick();
+                Assert.Equal(sleep + Environment.NewLine, Clipboard.GetText());
                 lv.ContextMenuStrip.Items["tsmAddFilter"].PerformClick();
                 Assert.Null(Row(lv, sleep));
                 Assert.EndsWith(sleep + Environment.NewLine, File.ReadAllText(m_filter));
