@@ -60,14 +60,13 @@ namespace Tests
                 lv.Items.Add(new ListViewItem(new[] { "a", "10" }));
                 lv.Items.Add(new ListViewItem(new[] { "c", "1" }));
                 Assert.Equal(new[] { "a", "b", "c" }, Rows(lv));
+                System.Reflection.MethodInfo onColumnClick = typeof(ListView).GetMethod("OnColumnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
-                typeof(ListView).GetMethod("OnColumnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(lv, new object[] { new ColumnClickEventArgs(1) });
+                onColumnClick.Invoke(lv, new object[] { new ColumnClickEventArgs(1) });
                 Assert.Equal(1, lv.ISortColumnIndex);
                 Assert.Equal(new[] { "c", "b", "a" }, Rows(lv));
 
-                typeof(ListView).GetMethod("OnColumnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(lv, new object[] { new ColumnClickEventArgs(1) });
+                onColumnClick.Invoke(lv, new object[] { new ColumnClickEventArgs(1) });
                 Assert.False(lv.BSortASC);
                 Assert.Equal(new[] { "a", "b", "c" }, Rows(lv));
             }

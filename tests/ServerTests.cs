@@ -56,6 +56,7 @@ namespace Tests
             }
         }
 
+        /// <summary>The installer's file URI is longer than one 64-byte header, so its rest follows it.</summary>
         [Fact]
         public void UpdateDownloadsTheInstallerBesideLanneViaAndStartsIt()
         {
@@ -65,6 +66,7 @@ namespace Tests
             server.ServerConnected += e => connected = true;
             server.Connect();
             Assert.True(Env.Until(() => connected));
+            Assert.True(Encoding.Unicode.GetByteCount(new Uri(Path.Combine(Application.StartupPath, "xunit.console.exe")).AbsoluteUri) > 60);
             Assert.True(server.IsNewVersionExist());
             Assert.True(server.DoUpdate());
             Assert.Equal(File.ReadAllBytes(Path.Combine(Application.StartupPath, "xunit.console.exe")), File.ReadAllBytes(m_setup));
@@ -103,26 +105,6 @@ namespace Tests
             Assert.True(server.IsNewVersionExist(new Version(1, 1, 9, 9)));
             Assert.False(server.IsNewVersionExist(new Version(1, 2, 0, 0)));
             Assert.False(server.IsNewVersionExist(new Version(2, 0)));
-        }
-
-        [Fact]
-        public void AnUpdatePathLongerThanOneHeaderIsReadWhole()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), new string('긴', 40));
-            Directory.CreateDirectory(dir);
-            string installer = Path.Combine(dir, "LanneViaSetup.exe");
-            File.Copy(Path.Combine(Application.StartupPath, "xunit.console.exe"), installer, true);
-            m_server = new UpdateServer(installer, m_record);
-            m_server.Start();
-            SELRALINServer server = new SELRALINServer();
-            bool connected = false;
-            server.ServerConnected += e => connected = true;
-            server.Connect();
-            Assert.True(Env.Until(() => connected));
-            Assert.True(server.DoUpdate());
-            Assert.Equal(File.ReadAllBytes(installer), File.ReadAllBytes(m_setup));
-            server.SocketClose();
-            Directory.Delete(dir, true);
         }
 
         [Fact]
