@@ -18,6 +18,9 @@ namespace Tests
         const string IE = @"HKEY_LOCAL_MACHINE\Software\Microsoft\Internet Explorer";
         const string NT = @"HKEY_LOCAL_MACHINE\Software\Microsoft\Windows NT\CurrentVersion";
         readonly string m_log = Environment.GetEnvironmentVariable("RUNDLL32_LOG");
+        // HKEY_LOCAL_MACHINE is one store for the whole machine under Mono: put back what was there.
+        readonly object m_svcVersion = Registry.GetValue(IE, "svcVersion", null);
+        readonly object m_owner = Registry.GetValue(NT, "RegisteredOwner", null);
 
         public PCManagerTests()
         {
@@ -26,10 +29,17 @@ namespace Tests
 
         public void Dispose()
         {
-            using (RegistryKey ie = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Internet Explorer", true))
-                ie?.DeleteValue("svcVersion", false);
-            using (RegistryKey nt = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows NT\CurrentVersion", true))
-                nt?.DeleteValue("RegisteredOwner", false);
+            Restore(@"Software\Microsoft\Internet Explorer", "svcVersion", m_svcVersion);
+            Restore(@"Software\Microsoft\Windows NT\CurrentVersion", "RegisteredOwner", m_owner);
+        }
+
+        static void Restore(string key, string name, object before)
+        {
+            using (RegistryKey k = Registry.LocalMachine.OpenSubKey(key, true))
+                if (before != null)
+                    k.SetValue(name, before);
+                else
+                    k?.DeleteValue(name, false);
         }
 
         static EvtaBex.Form1 OpenEvtaBex(string svcVersion)

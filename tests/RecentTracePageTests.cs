@@ -26,19 +26,27 @@ namespace Tests
         {
             Env.WriteLnk(Path.Combine(m_recent, "a.txt.lnk"), Env.NewFile("a.txt"));
             Env.WriteLnk(Path.Combine(m_recent, "b.hwp.lnk"), Env.NewFile("b.hwp"));
+            string[] office = { @"Hnc/Office/Recent/hangul.hwp.lnk", @"Microsoft/Office/Recent/budget.xlsx.lnk" };
+            office = office.Select(f => Path.Combine(Environment.GetEnvironmentVariable("APPDATA"), f)).ToArray();
+            foreach (string lnk in office)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(lnk));
+                Env.WriteLnk(lnk, Env.NewFile(Path.GetFileNameWithoutExtension(lnk)));
+            }
             using (frmMain frm = Env.OpenPage(PageName.Remove_Docs))
             {
                 ListView lv = Env.Find<ListView>(frm, "lvwRecentDoc");
-                Assert.Equal(new[] { "a.txt", "b.hwp" }, Env.Column(lv, 0));
-                Assert.Equal(new[] { Path.Combine(m_recent, "a.txt.lnk"), Path.Combine(m_recent, "b.hwp.lnk") }, Env.Column(lv, 2));
+                Assert.Equal(new[] { "a.txt", "b.hwp", "budget.xlsx", "hangul.hwp" }, Env.Column(lv, 0));
+                Assert.Equal(new[] { Path.Combine(m_recent, "a.txt.lnk"), Path.Combine(m_recent, "b.hwp.lnk") }, Env.Column(lv, 2).Where(p => p.StartsWith(m_recent)));
 
                 Env.Select(lv, lv.Items.Cast<ListViewItem>().First(i => i.Text == "a.txt").Index);
                 Env.Click(frm, "tsbRemoveOne");
                 Assert.Equal(new[] { "b.hwp.lnk" }, Directory.GetFiles(m_recent).Select(Path.GetFileName));
-                Assert.Equal(new[] { "b.hwp" }, Env.Column(lv, 0));
+                Assert.Equal(new[] { "b.hwp", "budget.xlsx", "hangul.hwp" }, Env.Column(lv, 0));
 
                 Env.Click(frm, "tsbRemoveAll");
                 Assert.Empty(Directory.GetFiles(m_recent));
+                Assert.All(office, lnk => Assert.False(File.Exists(lnk)));
                 Assert.Empty(lv.Items);
             }
         }

@@ -200,6 +200,7 @@ namespace LanneVia
             envString.Add("TEMP");
             envString.Add("SystemRoot");
             envString.Add("HOMEPATH");
+            envString.Add("APPDATA");
         }
 
         /// <summary>
