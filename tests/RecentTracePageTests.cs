@@ -26,8 +26,8 @@ namespace Tests
         {
             Env.WriteLnk(Path.Combine(m_recent, "a.txt.lnk"), Env.NewFile("a.txt"));
             Env.WriteLnk(Path.Combine(m_recent, "b.hwp.lnk"), Env.NewFile("b.hwp"));
-            string[] office = { @"Hnc/Office/Recent/hangul.hwp.lnk", @"Microsoft/Office/Recent/budget.xlsx.lnk" };
-            office = office.Select(f => Path.Combine(Environment.GetEnvironmentVariable("APPDATA"), f)).ToArray();
+            string appData = Environment.GetEnvironmentVariable("APPDATA");
+            string[] office = { Path.Combine(appData, "Hnc/Office/Recent/hangul.hwp.lnk"), Path.Combine(appData, "Microsoft/Office/Recent/budget.xlsx.lnk") };
             foreach (string lnk in office)
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(lnk));
@@ -37,7 +37,7 @@ namespace Tests
             {
                 ListView lv = Env.Find<ListView>(frm, "lvwRecentDoc");
                 Assert.Equal(new[] { "a.txt", "b.hwp", "budget.xlsx", "hangul.hwp" }, Env.Column(lv, 0));
-                Assert.Equal(new[] { Path.Combine(m_recent, "a.txt.lnk"), Path.Combine(m_recent, "b.hwp.lnk") }, Env.Column(lv, 2).Where(p => p.StartsWith(m_recent)));
+                Assert.Equal(new[] { Path.Combine(m_recent, "a.txt.lnk"), Path.Combine(m_recent, "b.hwp.lnk") }.Concat(office).OrderBy(t => t), Env.Column(lv, 2));
 
                 Env.Select(lv, lv.Items.Cast<ListViewItem>().First(i => i.Text == "a.txt").Index);
                 Env.Click(frm, "tsbRemoveOne");
