@@ -78,11 +78,12 @@ namespace Tests
                 Env.Find<Button>(form, "btnRemoveAll").PerformClick();
                 Assert.Equal(new[] { "InetCpl.cpl,ClearMyTracksByProcess 1", "InetCpl.cpl,ClearMyTracksByProcess 2" }, Calls(2));
 
+                // Items unchecked under a checked delete-all box are kept.
                 all.Checked = true;
                 Env.Find<CheckBox>(form, "chbCookie").Checked = false;
                 Env.Find<CheckBox>(form, "chbHistory").Checked = false;
                 Env.Find<Button>(form, "btnRemoveAll").PerformClick();
-                Assert.Equal(new[] { "InetCpl.cpl,ClearMyTracksByProcess 255" }, Calls(1));
+                Assert.Equal(new[] { "InetCpl.cpl,ClearMyTracksByProcess 16", "InetCpl.cpl,ClearMyTracksByProcess 32", "InetCpl.cpl,ClearMyTracksByProcess 8" }, Calls(3));
 
                 all.Checked = false;
                 foreach (string name in new[] { "chbTemporaryInternetFiles", "chbFormData", "chbPasswords" })
@@ -118,6 +119,8 @@ namespace Tests
         public void PCManagerTileStartsItsProgramFromLanneViasFolder(string tile, string exe)
         {
             string started = null;
+            int pid = 0;
+            bool returned = false, runningAfterReturn = false;
             Thread killer = new Thread(() =>
             {
                 for (int i = 0; i < 300 && started == null; i++, Thread.Sleep(50))
@@ -128,9 +131,15 @@ namespace Tests
                         if (cmd.Contains(Application.StartupPath + exe) && !cmd.Contains("xunit"))
                         {
                             started = cmd;
-                            Process.GetProcessById(int.Parse(Path.GetFileName(dir))).Kill();
+                            pid = int.Parse(Path.GetFileName(dir));
                         }
                     }
+                // The page does not wait for the tool: the double-click is over while it still runs.
+                for (int i = 0; i < 100 && !returned; i++)
+                    Thread.Sleep(50);
+                runningAfterReturn = returned;
+                if (pid != 0)
+                    Process.GetProcessById(pid).Kill();
             });
             killer.Start();
             using (LanneVia.frmMain frm = Env.OpenPage(LanneVia.PageName.ManagerPC))
@@ -138,9 +147,11 @@ namespace Tests
                 ListView lv = Env.Find<ListView>(Env.Page(frm), "lvwPCManger");
                 Env.Select(lv, lv.Items.Cast<ListViewItem>().Single(i => i.Text == tile).Index);
                 typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lv, new object[] { EventArgs.Empty });
+                returned = true;
             }
             killer.Join();
             Assert.NotNull(started);
+            Assert.True(runningAfterReturn);
         }
 
         [Fact]

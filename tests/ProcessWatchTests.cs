@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using CalroDex;
 using LanneVia;
@@ -102,6 +103,28 @@ namespace Tests
                 Assert.Equal("광고", row.SubItems[0].Text);
                 Assert.Equal("광고 프로그램", row.SubItems[3].Text);
                 Assert.Equal(Color.Red, row.ForeColor);
+                Assert.False(ProcessDBs.Ins.FindProgram(LanneViaUtil2s.ConvertToLanneViaPath(tail)).HasRemoveScript);
+            }
+        }
+
+        [Fact]
+        public void AProcessDatabaseThatCannotBeReadIsNotWrittenOver()
+        {
+            string path = Path.Combine(GLOBAL.Instance.DataPath, "process.xml");
+            string before = File.ReadAllText(path);
+            File.WriteAllText(path, "<ProcessDBSetup><processList>");
+            try
+            {
+                Thread load = new Thread(() => Activator.CreateInstance(typeof(ProcessDBs), true));
+                load.Start();
+                load.Join();
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                Assert.Equal("<ProcessDBSetup><processList>", File.ReadAllText(path));
+            }
+            finally
+            {
+                File.WriteAllText(path, before);
             }
         }
 

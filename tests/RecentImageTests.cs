@@ -59,7 +59,10 @@ namespace Tests
                 Assert.Equal("삭제된 그림", lv.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "/nowhere/gone.gif").SubItems[2].Text);
 
                 FrmImage preview = (FrmImage)frm.OwnedForms.Single();
+                Env.Select(lv, lv.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == m_b).Index);
+                Image previous = preview.pictureBox1.Image;
                 Env.Select(lv, lv.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == m_a).Index);
+                Assert.Throws<ArgumentException>(() => previous.Width); // released, not left to the collector
                 Assert.Equal(200 + 14, preview.Width);
                 Assert.Equal(200 + 38, preview.Height);
 

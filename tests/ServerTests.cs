@@ -2,6 +2,8 @@ extern alias server;
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 using CalroDex;
@@ -70,7 +72,49 @@ namespace Tests
             Assert.True(server.IsNewVersionExist());
             Assert.True(server.DoUpdate());
             Assert.Equal(File.ReadAllBytes(Path.Combine(Application.StartupPath, "xunit.console.exe")), File.ReadAllBytes(m_setup));
+
+            // A download that fails does not start the installer already beside LanneVia.
+            server.ParseData(Header(Commands.LanneViaUpdatePath, "setup.exe"));
+            bool updated = true;
+            Assert.Equal("업데이트 실패", Env.CloseMessageBox(() => updated = server.DoUpdate()));
+            Assert.False(updated);
             server.SocketClose();
+        }
+
+        /// <summary>A server that closes the link in the handshake, or after answering it.</summary>
+        [Fact]
+        public void AServerClosingTheConnectionIsADisconnectNotAConnection()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Parse(UpdateServer.Address), UpdateServer.Port);
+            listener.Start();
+            try
+            {
+                foreach (bool answer in new[] { false, true })
+                {
+                    SELRALINServer server = new SELRALINServer();
+                    bool connected = false, disconnected = false;
+                    server.ServerConnected += e => connected = true;
+                    server.ServerDisconnected += e => disconnected = true;
+                    server.Connect();
+                    using (TcpClient client = listener.AcceptTcpClient())
+                    {
+                        if (answer)
+                        {
+                            client.GetStream().Write(Header(Commands.LanneViaVersion, "1.0.0.0"), 0, 64);
+                            client.GetStream().Write(Header(Commands.LanneViaUpdatePath, "file:///setup.exe"), 0, 64);
+                            Assert.True(Env.Until(() => connected));
+                        }
+                    }
+                    Assert.True(Env.Until(() => disconnected));
+                    Env.Until(() => connected, 500);
+                    Assert.Equal(answer, connected);
+                    server.SocketClose();
+                }
+            }
+            finally
+            {
+                listener.Stop();
+            }
         }
 
         [Fact]

@@ -56,7 +56,7 @@ namespace LanneVia
 
 		/// <summary>
 		/// Loads the settings file, or creates it with an empty Configuration root. On any failure
-		/// the file is deleted, so the next run starts from a new empty one.
+		/// the file is left as it is and the document starts from an empty Configuration root.
 		/// </summary>
 		public void ReadXml()
 		{
@@ -67,7 +67,7 @@ namespace LanneVia
 					// A null resolver stops Load from fetching external DTDs or entities.
 					xmlDoc.XmlResolver = null;
 					xmlDoc.Load(XML_PATH);
-					XmlFirstNode = xmlDoc.FirstChild;
+					XmlFirstNode = xmlDoc.DocumentElement;
 					XmlNode _nd1 = XmlDoc.SelectSingleNode("/Configuration");
 				}
 				else
@@ -81,7 +81,8 @@ namespace LanneVia
 			{
 				LanneViaUtil2s.TraceString(_ex.Message + ": xml파일을 찾지 못할경우 default값이 들어있는 해쉬테이블을 리턴한다.");
 				//ini파일에 해당하는 내용의 xml file이 없을 경우 
-				File.Delete(XML_PATH);
+				xmlDoc = new XmlDocument();
+				xmlDoc.AppendChild(xmlDoc.CreateElement("", "Configuration", ""));
 			}
 		}
 		public ClsSetup11()
@@ -133,8 +134,7 @@ namespace LanneVia
 			catch { return null; }
 		}
 		/// <summary>
-		/// Works on the document's first child. If that is an XML declaration, the lookup and
-		/// append do not target Configuration.
+		/// Works on the document's root element (Configuration), after any XML declaration.
 		/// </summary>
 		public XmlNode AddNode(string _s)
 		{
@@ -142,7 +142,7 @@ namespace LanneVia
 			{
 				if (XmlDoc == null) return null;
 				if (String.IsNullOrEmpty(_s)) return null;
-				XmlNode _nd = XmlDoc.FirstChild;
+				XmlNode _nd = XmlDoc.DocumentElement;
 				XmlNode _ret = _nd.SelectSingleNode(_s);
 				if (_ret == null)
 				{

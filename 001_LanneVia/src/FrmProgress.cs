@@ -117,8 +117,9 @@ namespace LanneVia
         // 진행 값을 설정한다. 
         public void SetValue(int iValue, bool _reverse)
         {
-            // Stored before the thread check so UpdateText can read it on the UI thread.
+            // Stored before the thread check so UpdateText can read them on the UI thread.
             NowValue = iValue;
+            ReverseValue = _reverse;
             try
             {
                 if (prgbPercent.InvokeRequired)
@@ -138,8 +139,8 @@ namespace LanneVia
                     else
                         prgbPercent.Value = iValue * 100 / Maximum;
                     Invalidate();
-                    // UpdateText sets Value again from NowValue and the ReverseValue field, not
-                    // from _reverse.
+                    // UpdateText sets Value again from NowValue in the requested direction
+                    // (ReverseValue), on the bar's own scale, which its label shows.
                     UpdateText();
                 }
             }

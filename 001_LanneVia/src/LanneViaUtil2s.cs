@@ -774,9 +774,14 @@ namespace LanneVia
                 return;
             foreach (Process psTmp in ps)
             {
-                // Kill throws for a process that has already exited or cannot be ended. That stops
-                // the loop, and the remaining processes are not killed.
-                psTmp.Kill();
+                // Kill throws for a process that has already exited or cannot be ended; the
+                // remaining processes are still killed.
+                try
+                {
+                    psTmp.Kill();
+                }
+                catch
+                { }
             }
 
         }
@@ -870,7 +875,7 @@ namespace LanneVia
             listreg.Add(RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Default).OpenSubKey("SOFTWARE\\Classes\\CLSID", RegistryKeyPermissionCheck.ReadWriteSubTree));
             listreg.Add(RegistryKey.OpenBaseKey(RegistryHive.ClassesRoot, RegistryView.Default).OpenSubKey("CLSID", RegistryKeyPermissionCheck.ReadWriteSubTree));
             listreg.Add(RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Default).OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Ext\\Stats", RegistryKeyPermissionCheck.ReadWriteSubTree));
-            listreg.Add(RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Default).OpenSubKey("S-1-5-21-1000000000-2000000000-3000000000-500\\Software\\Microsoft\\Windows\\CurrentVersion\\Ext\\Stats", RegistryKeyPermissionCheck.ReadWriteSubTree));
+            listreg.Add(RegistryKey.OpenBaseKey(RegistryHive.Users, RegistryView.Default).OpenSubKey("S-1-5-21-1000000000-2000000000-3000000000-500\\Software\\Microsoft\\Windows\\CurrentVersion\\Ext\\Stats", RegistryKeyPermissionCheck.ReadWriteSubTree));
             
 
             foreach (RegistryKey r in listreg)
@@ -1277,9 +1282,15 @@ namespace LanneVia
 
             }
 
-            // GetDirectories is not wrapped in try, so an unreadable subfolder throws out of the
-            // whole recursion, while an unreadable file list is only skipped.
-            foreach (string s in Directory.GetDirectories(_path))
+            // An unreadable subfolder list is skipped like an unreadable file list.
+            List<string> ld = new List<string>();
+            try
+            {
+                ld.AddRange(Directory.GetDirectories(_path));
+            }
+            catch
+            { }
+            foreach (string s in ld)
             {
                 _sbLog.Append(GetFolderFileList(s));
             }
@@ -1484,8 +1495,8 @@ namespace LanneVia
                 return null;
             try
             {
-                //윈도우가 비스타 또는 윈도우7일 경우만 실행
-                if (IsWindowsVistaor7())
+                //윈도우가 비스타 또는 윈도우7일 경우만 실행 (여러 줄 값이면 첫 줄, 그 밖의 값은 그대로)
+                if (IsWindowsVistaor7() && _Reg.GetValue(_ValueName) is object[])
                 {
                     object[] RecentPath = (object[])_Reg.GetValue(_ValueName);
                     return RecentPath[0];
@@ -1496,9 +1507,10 @@ namespace LanneVia
             {
                 return null;
             }
-
-
-
+            finally
+            {
+                _Reg.Close();
+            }
         }
 
         public static string RecentFolderPath
@@ -1506,9 +1518,8 @@ namespace LanneVia
             get
             {
 
-                // Throws if the Software key cannot be opened for writing. Only a missing Shell
-                // Folders key leads to the null return.
-                RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey("Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders");
+                // Opened for reading only. A missing Shell Folders key leads to the null return.
+                RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders");
                 if (null == rk)
                 {
                     TraceString("최근 문서 읽는데 실패");

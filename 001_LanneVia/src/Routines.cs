@@ -135,8 +135,8 @@ namespace LanneVia
                             if (n > 0)
                             {
                                 // Searches from three past the colon to skip "://"; a URL with no
-                                // later slash is added to no list.
-                                int n2 = item.IndexOf("/", n + 3);
+                                // later slash, or that ends before that point, is added to no list.
+                                int n2 = n + 3 <= item.Length ? item.IndexOf("/", n + 3) : -1;
                                 if (n2 >= 0)
                                 {
                                     string sHost = item.Substring(0, n2);
@@ -183,7 +183,7 @@ namespace LanneVia
                 {
                     links.Clear();
                     // read file in
-                    Stream stream = new FileStream(indexfile, FileMode.Open, FileAccess.Read, FileShare.Read);
+                    Stream stream = new FileStream(indexfile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     byte[] data = new byte[stream.Length];
                     stream.Read(data, 0, data.Length);
                     stream.Close();

@@ -95,6 +95,7 @@ namespace LanneVia
 					try
 					{
 						gomKey.SetValue("sRecentFolder", "");
+						gomKey.Close();
 					}
 					catch { }
 					break;
@@ -115,9 +116,9 @@ namespace LanneVia
 					try
 					{
 						RegistryKey rk =
-						Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey("Microsoft\\MediaPlayer\\Player\\RecentFileList",
+						Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\MediaPlayer\\Player\\RecentFileList",
 						RegistryKeyPermissionCheck.ReadWriteSubTree);
-						// Returning early here skips Close. The catch swallows a missing value or
+						// A missing list returns early. The catch swallows a missing value or
 						// denied access.
 						if (null == rk) return;
 						rk.DeleteValue(KeyName);

@@ -65,7 +65,7 @@ namespace LanneVia
 			try
 			{
 				RegistryKey rk =
-					Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey("Microsoft\\Windows\\CurrentVersion\\Explorer" +
+					Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer" +
 					"\\RunMRU");
 				// If RunMRU does not exist, the list stays empty.
 				if (null == rk) return;
@@ -101,7 +101,7 @@ namespace LanneVia
 			{
 				string[] keys;
 				RegistryKey rk =
-				Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey("Microsoft\\Windows\\CurrentVersion\\Explorer" +
+				Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer" +
 				"\\RunMRU",
 				RegistryKeyPermissionCheck.ReadWriteSubTree);
 				if (null == rk) return;
@@ -129,7 +129,7 @@ namespace LanneVia
 			{
 				//RegistryKeyPermissionCheck.ReadWriteSubTree로 쓰기 권한을 얻어 레지스트리에 접근한다.
 				RegistryKey rk =
-				Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey("Microsoft\\Windows\\CurrentVersion\\Explorer" +
+				Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer" +
 				"\\RunMRU",
 				RegistryKeyPermissionCheck.ReadWriteSubTree);
 				if (null == rk) return;

@@ -110,9 +110,8 @@ namespace LanneVia
                     _hive = _str;
                     switch (_hive)
                     {
-                        // The bare-hive branch accepts only "HKCR", not "HKEY_CLASSES_ROOT",
-                        // unlike the branch that has a subkey.
                         case "HKCR":
+                        case "HKEY_CLASSES_ROOT":
                             return Registry.ClassesRoot;
                         case "HKCU":
                         case "HKEY_CURRENT_USER":
@@ -351,14 +350,14 @@ namespace LanneVia
         }
 
         /// <summary>
-        /// Reads the private "hkey" field by reflection. This depends on the internal layout of
-        /// RegistryKey; if the field is renamed or retyped, the cast on the next lines throws.
+        /// Reads the private "hkey" field (a SafeRegistryHandle) by reflection. This depends on the
+        /// internal layout of RegistryKey; if the field is renamed or retyped, the next lines throw.
         /// </summary>
         public static IntPtr GetRegistryHandle(RegistryKey registryKey)
         {
             Type t = registryKey.GetType();
             FieldInfo fieldHKey = t.GetField("hkey", BindingFlags.Instance | BindingFlags.NonPublic);
-            IntPtr ptrRegKey = (IntPtr)fieldHKey.GetValue(registryKey);
+            IntPtr ptrRegKey = ((SafeHandle)fieldHKey.GetValue(registryKey)).DangerousGetHandle();
             return ptrRegKey;
         }
 
@@ -390,8 +389,8 @@ namespace LanneVia
                 {
                     // Add startup, boot
                     rkApp_Local.SetValue(_app, Application.ExecutablePath.ToString());
-                    rkApp_Local.Close();
                 }
+                rkApp_Local.Close();
             }
             else            // Remove startup
             {
@@ -588,6 +587,7 @@ namespace LanneVia
                             lstRet.Add(sInfo);
                         }
                     }
+                    _ZReadRun.Close();
                 }
             }
             catch (Exception)
@@ -629,6 +629,7 @@ namespace LanneVia
                             lstRet.Add(sInfo);
                         }
                     }
+                    _ZReadRun.Close();
                 }
             }
             catch (Exception)

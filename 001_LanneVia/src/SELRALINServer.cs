@@ -113,9 +113,11 @@ namespace LanneVia
                         Thread.Sleep(100);
                         try
                         {
+                            // A read thread that died in the handshake has reported the
+                            // disconnect already: no Connected, so the timer connects again.
                             if (readThread.IsAlive == false)
                             {
-                                break;
+                                return;
                             }
                         }
                         catch
@@ -160,6 +162,8 @@ namespace LanneVia
                     {
                         ParseData(msg);
                     }
+                    else
+                        throw new EndOfStreamException(); // the server closed the connection
                 }
             }
             catch
@@ -383,9 +387,8 @@ namespace LanneVia
         {
             try
             {
-                if (string.IsNullOrEmpty(UpdatePath) == false)
+                if (string.IsNullOrEmpty(UpdatePath) == false && DownloadFiles(UpdatePath, InstallFileName))
                 {
-                    DownloadFiles(UpdatePath, InstallFileName);
                     System.Threading.Thread.Sleep(1000);
                     string s = InstallFileName;
                     if (System.IO.File.Exists(s))

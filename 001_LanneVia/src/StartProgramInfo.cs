@@ -65,7 +65,8 @@ namespace LanneVia
                     else
                     {
                         // On Windows 7 and later the product name from the file's version resource
-                        // is shown, falling back to the key name when it is empty.
+                        // is shown, falling back to the key name when it is empty or the file is gone.
+                        if (!System.IO.File.Exists(EXEPath)) return m_strKeyName;
                         System.Diagnostics.FileVersionInfo d = System.Diagnostics.FileVersionInfo.GetVersionInfo(EXEPath);
                         if (string.IsNullOrEmpty(d.ProductName)) return m_strKeyName;                        
                             return d.ProductName;

@@ -63,9 +63,8 @@ namespace LanneVia
                         {
                             if (po.Name == "SerialNumber")
                             {
-                                // The check is Length > 1, not > 0, so a first serial exactly one
-                                // character long is followed by no separator.
-                                if (strSB.Length > 1) strSB.Append(", ");
+                                // The separator goes in once any serial is already appended.
+                                if (strSB.Length > 0) strSB.Append(", ");
                                 strSB.Append(po.Value.ToString());
                             }
                         }
@@ -89,9 +88,8 @@ namespace LanneVia
                     // read again from the registry on every get.
                     if (m_RegCompanyName == string.Empty)
                     {
-                        // Software is opened writable even for reading. Without admin rights this
-                        // throws, and the getter then returns the exception message as the value.
-                        RegistryKey reg = Registry.LocalMachine.OpenSubKey(@"Software", true).OpenSubKey(@"Microsoft\Windows NT\CurrentVersion");
+                        // Opened for reading only, so it needs no admin rights.
+                        RegistryKey reg = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows NT\CurrentVersion");
                         if (null != reg)
                         {
                             m_RegCompanyName = Convert.ToString(reg.GetValue("RegisteredOrganization"));
@@ -119,7 +117,7 @@ namespace LanneVia
                         // When the key cannot be opened, the cache is still updated below, so the
                         // grid shows the new value even though nothing was written. Exceptions are
                         // swallowed, so a failed write leaves the old value cached.
-                        RegistryKey reg = Registry.LocalMachine.OpenSubKey(@"Software", true).OpenSubKey(@"Microsoft\Windows NT\CurrentVersion", RegistryKeyPermissionCheck.ReadWriteSubTree);
+                        RegistryKey reg = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows NT\CurrentVersion", RegistryKeyPermissionCheck.ReadWriteSubTree);
                         if (null != reg)
                         {
                             reg.SetValue("RegisteredOrganization", value);
@@ -143,9 +141,8 @@ namespace LanneVia
                 {
                     if (m_RegUserName == string.Empty)
                     {
-                        // Software is opened writable even for reading. Without admin rights this
-                        // throws, and the getter then returns the exception message as the value.
-                        RegistryKey reg = Registry.LocalMachine.OpenSubKey(@"Software", true).OpenSubKey(@"Microsoft\Windows NT\CurrentVersion");
+                        // Opened for reading only, so it needs no admin rights.
+                        RegistryKey reg = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows NT\CurrentVersion");
                         if (null != reg)
                         {
                             m_RegUserName = Convert.ToString(reg.GetValue("RegisteredOwner"));
@@ -172,7 +169,7 @@ namespace LanneVia
                         // When the key cannot be opened, the cache is still updated below, so the
                         // grid shows the new value even though nothing was written. Exceptions are
                         // swallowed, so a failed write leaves the old value cached.
-                        RegistryKey reg = Registry.LocalMachine.OpenSubKey(@"Software", true).OpenSubKey(@"Microsoft\Windows NT\CurrentVersion", RegistryKeyPermissionCheck.ReadWriteSubTree);
+                        RegistryKey reg = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows NT\CurrentVersion", RegistryKeyPermissionCheck.ReadWriteSubTree);
                         if (null != reg)
                         {
                             reg.SetValue("RegisteredOwner", value);

@@ -27,17 +27,22 @@ namespace LanneVia
             fsw.Created += fsw_Created;
             fsw.NotifyFilter = (NotifyFilters.FileName | (NotifyFilters.DirectoryName | (NotifyFilters.LastWrite | NotifyFilters.LastAccess)));
             fsw.EnableRaisingEvents = true;
-            m_wacher.Add(fsw);
+            // Created events of several watchers arrive on pool threads at the same time.
+            lock (m_wacher)
+                m_wacher.Add(fsw);
         }
 
         private void Add(SELRALINFileDetectItem w)
         {
-            foreach (SELRALINFileDetectItem item in m_Item)
+            lock (m_Item)
             {
-                if (item.fsArg.FullPath == w.fsArg.FullPath)
-                    return;
+                foreach (SELRALINFileDetectItem item in m_Item)
+                {
+                    if (item.fsArg.FullPath == w.fsArg.FullPath)
+                        return;
+                }
+                m_Item.Add(w);
             }
-            m_Item.Add(w);
         }
 
 

@@ -51,7 +51,7 @@ namespace GarleRo
                 }
                 else if (6 == vs.Major)
                 {
-                    // Version 6 with a minor above 1 adds no name, so the text starts with the
+                    // Version 6 with a minor above 2 adds no name, so the text starts with the
                     // service pack.
                     if (vs.Minor == 0)
                     {
@@ -60,6 +60,10 @@ namespace GarleRo
                     else if (1 == vs.Minor)
                     {
                         rtnStr += "Windows 7 ";
+                    }
+                    else if (2 == vs.Minor)
+                    {
+                        rtnStr += "Windows 8 ";
                     }
                 }
                 else
@@ -150,7 +154,7 @@ namespace GarleRo
                                 // The separator goes in only after something is already appended,
                                 // so a single disk yields its serial alone and no disks yield an
                                 // empty string.
-                                if (sb.Length > 1)
+                                if (sb.Length > 0)
                                     sb.Append(", ");
                                 sb.Append(pd.Value.ToString());
                             }

@@ -99,8 +99,10 @@ namespace EvtaBex
 
 		private void btnRemoveAll_Click(object sender, global::System.EventArgs e)
 		{
-			// When this box is checked, the individual boxes are ignored and one process runs.
-			if (this.chbDeleteAll.Checked)
+			// When this box and every item are checked, one process clears everything; an item
+			// unchecked since then makes the checked items run one by one.
+			if (this.chbDeleteAll.Checked && this.chbTemporaryInternetFiles.Checked && this.chbCookie.Checked
+				&& this.chbHistory.Checked && this.chbFormData.Checked && this.chbPasswords.Checked)
 			{
 				global::System.Diagnostics.Process.Start("rundll32.exe", "InetCpl.cpl,ClearMyTracksByProcess 255");
 			}

@@ -97,9 +97,8 @@ namespace CalroDex
                 Cmt.Score = 90;
             }
 
-            // Title comes from the label rather than NowComment, so it is empty once Enabled has
-            // been set.
-            Cmt.Title = lblDisplayName.Text;
+            // Title comes from NowComment, since setting Enabled clears the label.
+            Cmt.Title = NowComment.Title;
             Cmt.sText = txbComment.Text;
 
             // Outside dev mode the inputs reset before the event fires; Cmt is already filled, so

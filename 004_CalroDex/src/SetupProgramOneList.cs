@@ -54,7 +54,8 @@ namespace CalroDex
         [System.Xml.Serialization.XmlIgnore()]
         public bool HasRemoveScript
         {
-            get { try { return Convert.ToBoolean(FindInt("HasScript")); } catch { return false; } }
+            // A missing tag (FindInt -1) means no script.
+            get { try { return FindInt("HasScript") > 0; } catch { return false; } }
             set { try { SetInt("HasScript", Convert.ToInt64(value)); } catch { } }
 
         }
@@ -92,9 +93,8 @@ namespace CalroDex
                 try
                 {
                     String orgdata = IntData.Substring(spos, epos - spos).Replace("<" + _name + ">", "");
-                    // The old value is parsed as Int32. A stored value outside that range throws,
-                    // and the swallowed error leaves IntData unchanged.
-                    int org = Convert.ToInt32(orgdata);
+                    // The old value is parsed as Int64, the type the setters store.
+                    long org = Convert.ToInt64(orgdata);
                     // Replaces every "<name>old" match, not just the first, and keeps the close
                     // tag in place.
                     IntData = IntData.Replace("<" + _name + ">" + org.ToString(), "<" + _name + ">" + _val.ToString());

@@ -184,6 +184,7 @@ namespace SELRALINRecentImages
             m_recentImages.ReLoad();
 
             this.lvwMain.Items.Clear();
+            m_ImgList.Images.Clear();
             int i = 0;
             this.lvwMain.BeginUpdate();
 
@@ -216,11 +217,19 @@ namespace SELRALINRecentImages
 
 
 
-                        Image img = System.Drawing.Image.FromFile(recentImage.sValue);
-                        Image imgThumb = img.GetThumbnailImage(32, 32, null, new System.IntPtr());
-                        
-                        m_ImgList.Images.Add(imgThumb);
-                        lvItem.ImageIndex = m_ImgList.Images.Count - 1;
+                        // A file that is not a picture keeps its row, without a thumbnail.
+                        try
+                        {
+                            Image img = System.Drawing.Image.FromFile(recentImage.sValue);
+                            Image imgThumb = img.GetThumbnailImage(32, 32, null, new System.IntPtr());
+                            img.Dispose();
+
+                            m_ImgList.Images.Add(imgThumb);
+                            lvItem.ImageIndex = m_ImgList.Images.Count - 1;
+                        }
+                        catch
+                        {
+                        }
                         
                     }
                     else
@@ -298,6 +307,11 @@ namespace SELRALINRecentImages
 
             try
             {
+                // The previous preview is released before the next one is shown.
+                if (m_frmImage.pictureBox1.Image != null)
+                    m_frmImage.pictureBox1.Image.Dispose();
+                m_frmImage.pictureBox1.Image = null;
+
                 // 선택된 이미지 설정
                 if (this.lvwMain.SelectedItems.Count > 0)
                 {
@@ -328,7 +342,7 @@ namespace SELRALINRecentImages
 
             tsRemoveOne.Enabled = bRemoveable;
 
-            tsRemoveOne.Enabled = this.lvwMain.SelectedItems.Count > 0;
+            tsRemoveOne.Enabled = bRemoveable && this.lvwMain.SelectedItems.Count > 0;
 
             tsOpenFolder.Enabled = this.lvwMain.SelectedItems.Count > 0;
         }

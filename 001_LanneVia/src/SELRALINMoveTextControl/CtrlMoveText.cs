@@ -36,6 +36,7 @@ namespace SELRALINMoveTextControl
             lblNowText.Font = new System.Drawing.Font("맑은 고딕", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
             lblNowText.Size = new System.Drawing.Size(38, 12);
             lblNowText.Text = "왓클린입니다.~";
+            lblNowText.Name = "";   // the startup text has no link
             lblNowText.MouseEnter += new EventHandler(l_MouseEnter);
             lblNowText.MouseLeave += new EventHandler(l_MouseLeave);
             lblNowText.MouseClick += new MouseEventHandler(l_MouseClick);
@@ -92,13 +93,12 @@ namespace SELRALINMoveTextControl
         }
 
         /// <summary>
-        /// With one entry or none, nothing rotates and the label keeps its startup text, so a
-        /// single added notice is never shown.
+        /// With no entry the label keeps its startup text; a single entry is shown and stays.
         /// </summary>
         private void tmrMove_Tick(object sender, EventArgs e)
         {
             if (m_Label == null) return;
-            if (m_Label.Count <= 1) return;
+            if (m_Label.Count < 1) return;
 
             // Every five seconds the next text and link are copied onto the single label, e.g.
             // with three entries the order is 0, 1, 2, 0.

@@ -143,10 +143,10 @@ namespace LanneVia._01_Form
         {
             try
             {
-                // OpenURLNow sets the browser's Url from this worker thread. Any exception,
+                // OpenURLNow runs on the UI thread, which owns the browser. Any exception,
                 // including an abort from KillAll, is swallowed.
                 System.Threading.Thread.Sleep(10000);
-                OpenURLNow();
+                BeginInvoke(new MethodInvoker(OpenURLNow));
             }
             catch{ }
         }

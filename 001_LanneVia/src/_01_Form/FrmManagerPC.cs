@@ -111,10 +111,10 @@ namespace LanneVia._01_Form
 				{
 					p = Process.Start(System.IO.Path.Combine(Application.StartupPath, "EvtaBex.exe"));
 				}
-				// WaitForExit blocks the UI thread until the launched tool closes.
+				// The tool runs on its own; the page does not wait for it to close.
 				if (null != p)
 				{
-					p.WaitForExit();
+					p.Dispose();
 					p = null;
 				}
 			}

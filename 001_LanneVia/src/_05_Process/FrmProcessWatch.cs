@@ -27,6 +27,7 @@ namespace LanneVia._05_Process
                 strb.AppendFormat("{0} ", lvi.SubItems[this.CHDTNow.Index].Text);
                 strb.AppendFormat("{0}", lvi.SubItems[this.CHEnvPath.Index].Text);
             }
+            strb.AppendLine();
             strb.AppendLine("출처: 불필요한 프로그램 삭제 유틸, 왓클린(http://pcsweep.example)");
 
             objSaveFile.Write(strb.ToString());
@@ -336,7 +337,7 @@ namespace LanneVia._05_Process
 
             {
                 // Win32_ProcessStartTrace delivers one event per new process on a WMI thread, not
-                // the UI thread.
+                // the UI thread; the handler hands it on to the UI thread.
                 startWatch = new ManagementEventWatcher(
                     //새로 시작된 프로세스를 모두 받는 WQL 쿼리.
                     new WqlEventQuery(
@@ -356,8 +357,7 @@ namespace LanneVia._05_Process
                     += new EventArrivedEventHandler(stopWatch_EventArrived);
                 stopWatch.Start();
 
-                // Events arrive on a WMI thread and AddLog touches the list view directly, so
-                // cross-thread checks are turned off for this form.
+                // Cross-thread checks stay off, as they always were for this program.
                 CheckForIllegalCrossThreadCalls = false;
             } 
         }
@@ -367,6 +367,12 @@ namespace LanneVia._05_Process
         {
             try
             {
+                // The list view and the filters belong to the UI thread.
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new EventArrivedEventHandler(startWatch_EventArrived), sender, e);
+                    return;
+                }
                 foreach (PropertyData pd in e.NewEvent.Properties)
                 {
                     // pd.Name -> Win32_ProcessTraceEvent_ProcessID, Win32_ProcessStartTrace_ProcessName, Win32_ProcessStartTrace_ParentProcessID
@@ -392,6 +398,7 @@ namespace LanneVia._05_Process
                     {
                         AddLog(getP.MainModule.FileName.ToString());
                     }
+                    getP.Dispose();
                 }
                 else
                 {

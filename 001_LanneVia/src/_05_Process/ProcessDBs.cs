@@ -48,6 +48,9 @@ namespace LanneVia._05_Process
         // 기본정보 설정
         public ProcessDBSetup m_Setup;
 
+        // process.xml이 있는데 읽지 못한 경우: 그 파일을 빈 설정으로 덮어쓰지 않는다.
+        private bool m_LoadFailed;
+
         // 초기생성자
         private ProcessDBs()
         {
@@ -57,26 +60,25 @@ namespace LanneVia._05_Process
 
                 XmlSerializer serializer = new XmlSerializer(typeof(ProcessDBSetup));
                 // A missing or unreadable process.xml is caught below and leaves an empty setup,
-                // so lookups return nothing.
-                TextReader reader = new StreamReader(StrXmlPath);
-                m_Setup = (ProcessDBSetup)serializer.Deserialize(reader);
+                // so lookups return nothing. The reader is closed even when Deserialize throws.
+                using (TextReader reader = new StreamReader(StrXmlPath))
+                    m_Setup = (ProcessDBSetup)serializer.Deserialize(reader);
                 if (m_Setup == null) m_Setup = new ProcessDBSetup();
-                // If Deserialize throws, this line is skipped and the reader is left open until
-                // collection.
-                reader.Close();
             }
             catch (Exception e)
             {
                 System.Console.WriteLine("ProcessDBs:" + e.Message);
+                m_LoadFailed = File.Exists(StrXmlPath);
             }
         }
 
         /// <summary>
         /// The database is written back only when this object is finalized, so changes made since
-        /// loading depend on the finalizer running.
+        /// loading depend on the finalizer running. A file that could not be read is kept.
         /// </summary>
         ~ProcessDBs()
         {
+            if (m_LoadFailed) return;
             try
             {
                 XmlWriterSettings writerSetting = new XmlWriterSettings();
