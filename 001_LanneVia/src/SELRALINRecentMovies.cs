@@ -163,7 +163,7 @@ namespace LanneVia
 			try
 			{
 				RegistryKey rk =
-					Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey("Microsoft\\MediaPlayer\\Player\\RecentFileList");
+					Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\MediaPlayer\\Player\\RecentFileList");
 				if (null != rk)
 				{
 					foreach (string key in rk.GetValueNames())
