@@ -1496,9 +1496,8 @@ namespace LanneVia
             try
             {
                 //윈도우가 비스타 또는 윈도우7일 경우만 실행 (여러 줄 값이면 첫 줄, 그 밖의 값은 그대로)
-                if (IsWindowsVistaor7() && _Reg.GetValue(_ValueName) is object[])
+                if (IsWindowsVistaor7() && _Reg.GetValue(_ValueName) is object[] RecentPath)
                 {
-                    object[] RecentPath = (object[])_Reg.GetValue(_ValueName);
                     return RecentPath[0];
                 }
                 return _Reg.GetValue(_ValueName);

@@ -329,9 +329,8 @@ namespace SELRALINRecentImages
                 }
                 else
                 {
-                    // With nothing selected, the picture is cleared and the window shrinks to
+                    // With nothing selected, the picture stays cleared and the window shrinks to
                     // 50x100.
-                    m_frmImage.pictureBox1.Image = null;
                     m_frmImage.Height = 100;
                     m_frmImage.Width = 50;
                 }
