@@ -5,8 +5,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LanneVia;
-using LanneVia._01_Form;
-using LanneVia._09_Remove;
+using LanneVia.Forms;
+using LanneVia.Remove;
 using Xunit;
 
 namespace Tests

@@ -8,7 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using CalroDex;
 using LanneVia;
-using LanneVia._05_Process;
+using LanneVia.Processes;
 using Xunit;
 
 namespace Tests

@@ -6,9 +6,9 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using LanneVia._01_Form;
-using LanneVia._05_Process;
-using LanneVia._09_Remove;
+using LanneVia.Forms;
+using LanneVia.Processes;
+using LanneVia.Remove;
 
 namespace LanneVia
 {

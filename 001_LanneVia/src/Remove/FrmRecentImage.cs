@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
-using LanneVia.Control1;
-using LanneVia._01_Form;
+using LanneVia.Controls;
+using LanneVia.Forms;
 using System.IO;
 
-namespace LanneVia._09_Remove
+namespace LanneVia.Remove
 {
     public partial class FrmRecentImage : BasicForm, ILanneViaPageHelpInfo, IFormInfo, IRefreshView
     {

@@ -1,4 +1,4 @@
-namespace LanneVia.Control1
+namespace LanneVia.Controls
 {
     partial class CtlButton
     {

@@ -1,4 +1,4 @@
-namespace LanneVia._09_Remove
+namespace LanneVia.Remove
 {
     partial class FrmRecentImage
     {

@@ -7,7 +7,7 @@ using System.Xml.Serialization;
 using CalroDex; 
 #endregion
 
-namespace LanneVia._05_Process
+namespace LanneVia.Processes
 {
     /// <summary>
     /// 프로세스 DB

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace LanneVia._01_Form
+namespace LanneVia.Forms
 {
     partial class FrmRecentDoc
     {

@@ -3,7 +3,7 @@ using System.ServiceProcess;
 using GarleRo;
 using CalroDex;
 
-namespace LanneVia._01_Form
+namespace LanneVia.Forms
 {
     // 업무서비스, 보안서비스 , 기타 서비스
     public class ServiceProperty

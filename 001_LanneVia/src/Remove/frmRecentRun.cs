@@ -1,14 +1,14 @@
 using System;
-using LanneVia._01_Form;
+using LanneVia.Forms;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace LanneVia._09_Remove
+namespace LanneVia.Remove
 {
     public class FrmRecentRun : BasicForm, ILanneViaPageHelpInfo , IFormInfo
     {
         private ImageList imageListIEMain;
-        public LanneVia.Control1.RecentRun recentRun1;
+        public LanneVia.Controls.RecentRun recentRun1;
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace LanneVia._09_Remove
             components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmRecentRun));
             imageListIEMain = new System.Windows.Forms.ImageList(components);
-            recentRun1 = new LanneVia.Control1.RecentRun();
+            recentRun1 = new LanneVia.Controls.RecentRun();
             SuspendLayout();
             // 
             // imageListIEMain

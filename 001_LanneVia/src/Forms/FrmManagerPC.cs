@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace LanneVia._01_Form
+namespace LanneVia.Forms
 {
 	public class FrmManagerPC : BasicForm, ILanneViaPageHelpInfo, IFormInfo
 	{

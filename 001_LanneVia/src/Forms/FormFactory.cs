@@ -1,4 +1,4 @@
-namespace LanneVia._01_Form
+namespace LanneVia.Forms
 {
 	/// <summary>
 	/// Form 총괄 클래스.

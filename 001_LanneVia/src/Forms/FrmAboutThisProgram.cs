@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-namespace LanneVia._01_Form
+namespace LanneVia.Forms
 {
     public class FrmAboutThisProgram : BasicForm, ILanneViaPageHelpInfo, IFormInfo
     {

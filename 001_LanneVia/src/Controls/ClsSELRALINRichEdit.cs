@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace LanneVia.Control1
+namespace LanneVia.Controls
 {
     class ClsSELRALINRichEdit : RichTextBox
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace LanneVia.Control1
+namespace LanneVia.Controls
 {
     /// <summary>
     /// 최근 실행(RunMRU) 목록. 툴바(tsRecentRun)는 메인 창이 자기 툴바 자리에 올린다.

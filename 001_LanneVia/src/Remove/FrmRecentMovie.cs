@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Diagnostics;
-using LanneVia._01_Form;
+using LanneVia.Forms;
 
-namespace LanneVia._09_Remove
+namespace LanneVia.Remove
 {
     public class FrmRecentMovie : BasicForm, ILanneViaPageHelpInfo, IFormInfo, IRefreshView
     {

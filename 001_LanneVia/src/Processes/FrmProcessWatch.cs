@@ -2,14 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Management; // need to add, System.Mangement
 using System.Windows.Forms;
-using LanneVia._01_Form;
+using LanneVia.Forms;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Linq;
 using System.Diagnostics;
 using CalroDex;
 
-namespace LanneVia._05_Process
+namespace LanneVia.Processes
 {
     public class FrmProcessWatch : BasicForm, ILanneViaPageHelpInfo,  IFormInfo , ISaveToFile
     {

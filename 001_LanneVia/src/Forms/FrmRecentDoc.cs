@@ -5,7 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using CalroDex;
 
-namespace LanneVia._01_Form
+namespace LanneVia.Forms
 {
     public partial class FrmRecentDoc : BasicForm, ILanneViaPageHelpInfo, IFormInfo, IRefreshView
     {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace LanneVia.Control1
+namespace LanneVia.Controls
 {
     public partial class CtlButton : UserControl
     {

@@ -1,6 +1,6 @@
 using System;
 
-namespace LanneVia._01_Form
+namespace LanneVia.Forms
 {
     /// <summary>
     ///  아직 Purge하지 않은 항목에 대한 변조정보를 저장함.
