@@ -91,7 +91,7 @@ namespace Tests
                 Env.Find<Button>(form, "btnRemoveAll").PerformClick();
                 Assert.Equal(new[] { "InetCpl.cpl,ClearMyTracksByProcess 16", "InetCpl.cpl,ClearMyTracksByProcess 32", "InetCpl.cpl,ClearMyTracksByProcess 8" }, Calls(3));
 
-                Env.Find<Button>(form, "button1").PerformClick();
+                Env.Find<Button>(form, "btnRemoveAllWithSettings").PerformClick();
                 Assert.Equal(new[] { "InetCpl.cpl,ClearMyTracksByProcess 4351" }, Calls(1));
             }
         }
@@ -108,7 +108,7 @@ namespace Tests
                 Assert.Contains(version == null ? "현재 버전:1.1" : shown, label.Text);
                 Assert.Equal(Color.Red, label.ForeColor);
                 Assert.False(Env.Find<Button>(form, "btnRemoveAll").Enabled);
-                Assert.False(Env.Find<Button>(form, "button1").Enabled);
+                Assert.False(Env.Find<Button>(form, "btnRemoveAllWithSettings").Enabled);
                 Assert.False(Env.Find<CheckBox>(form, "chbDeleteAll").Enabled);
             }
         }
@@ -144,7 +144,7 @@ namespace Tests
             killer.Start();
             using (LanneVia.frmMain frm = Env.OpenPage(LanneVia.PageName.ManagerPC))
             {
-                ListView lv = Env.Find<ListView>(Env.Page(frm), "lvwPCManger");
+                ListView lv = Env.Find<ListView>(Env.Page(frm), "lvwPCManager");
                 Env.Select(lv, lv.Items.Cast<ListViewItem>().Single(i => i.Text == tile).Index);
                 typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lv, new object[] { EventArgs.Empty });
                 returned = true;

@@ -67,7 +67,7 @@ namespace Tests
                 Assert.Equal(200 + 38, preview.Height);
 
                 ToolStrip strip = Env.Find<ToolStrip>(frm, "tsMain");
-                strip.Items["tsbPreview2"].PerformClick();
+                strip.Items["tsbHidePreview"].PerformClick();
                 Assert.False(preview.Visible);
                 strip.Items["tsbPreview"].PerformClick();
                 Assert.True(preview.Visible);

@@ -28,7 +28,7 @@ namespace EvtaBex
 
 		private global::System.Windows.Forms.Button btnRemoveAll;
 
-		private global::System.Windows.Forms.Button button1;
+		private global::System.Windows.Forms.Button btnRemoveAllWithSettings;
 
 		private global::System.Windows.Forms.Label lblIEVersion;
 
@@ -70,11 +70,11 @@ namespace EvtaBex
 				this.groupBox1.Enabled = false;
 				this.chbDeleteAll.Enabled = false;
 				this.btnRemoveAll.Enabled = false;
-				this.button1.Enabled = false;
+				this.btnRemoveAllWithSettings.Enabled = false;
 			}
 		}
 
-		private void button1_Click(object sender, global::System.EventArgs e)
+		private void btnRemoveAllWithSettings_Click(object sender, global::System.EventArgs e)
 		{
 			// Re-checks the version even though Form1_Load disables this button at Major 6 or
 			// below.
@@ -159,7 +159,7 @@ namespace EvtaBex
 			this.chbDeleteAll = new global::System.Windows.Forms.CheckBox();
 			this.groupBox1 = new global::System.Windows.Forms.GroupBox();
 			this.btnRemoveAll = new global::System.Windows.Forms.Button();
-			this.button1 = new global::System.Windows.Forms.Button();
+			this.btnRemoveAllWithSettings = new global::System.Windows.Forms.Button();
 			this.lblIEVersion = new global::System.Windows.Forms.Label();
 			this.groupBox1.SuspendLayout();
 			base.SuspendLayout();
@@ -248,16 +248,16 @@ namespace EvtaBex
 			this.btnRemoveAll.Text = "흔적을 지우자";
 			this.btnRemoveAll.UseVisualStyleBackColor = true;
 			this.btnRemoveAll.Click += new global::System.EventHandler(this.btnRemoveAll_Click);
-			this.button1.Anchor = (global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left | global::System.Windows.Forms.AnchorStyles.Right);
-			this.button1.Font = new global::System.Drawing.Font("Gulim", 9f, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, 129);
-			this.button1.Location = new global::System.Drawing.Point(9, 354);
-			this.button1.Margin = new global::System.Windows.Forms.Padding(3, 4, 3, 4);
-			this.button1.Name = "button1";
-			this.button1.Size = new global::System.Drawing.Size(373, 55);
-			this.button1.TabIndex = 2;
-			this.button1.Text = "설정값을 포함하여 흔적을 지우자";
-			this.button1.UseVisualStyleBackColor = true;
-			this.button1.Click += new global::System.EventHandler(this.button1_Click);
+			this.btnRemoveAllWithSettings.Anchor = (global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left | global::System.Windows.Forms.AnchorStyles.Right);
+			this.btnRemoveAllWithSettings.Font = new global::System.Drawing.Font("Gulim", 9f, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, 129);
+			this.btnRemoveAllWithSettings.Location = new global::System.Drawing.Point(9, 354);
+			this.btnRemoveAllWithSettings.Margin = new global::System.Windows.Forms.Padding(3, 4, 3, 4);
+			this.btnRemoveAllWithSettings.Name = "btnRemoveAllWithSettings";
+			this.btnRemoveAllWithSettings.Size = new global::System.Drawing.Size(373, 55);
+			this.btnRemoveAllWithSettings.TabIndex = 2;
+			this.btnRemoveAllWithSettings.Text = "설정값을 포함하여 흔적을 지우자";
+			this.btnRemoveAllWithSettings.UseVisualStyleBackColor = true;
+			this.btnRemoveAllWithSettings.Click += new global::System.EventHandler(this.btnRemoveAllWithSettings_Click);
 			this.lblIEVersion.AutoSize = true;
 			this.lblIEVersion.Font = new global::System.Drawing.Font("Malgun Gothic", 12f, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, 129);
 			this.lblIEVersion.Location = new global::System.Drawing.Point(13, 19);
@@ -269,7 +269,7 @@ namespace EvtaBex
 			base.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Font;
 			base.ClientSize = new global::System.Drawing.Size(404, 430);
 			base.Controls.Add(this.lblIEVersion);
-			base.Controls.Add(this.button1);
+			base.Controls.Add(this.btnRemoveAllWithSettings);
 			base.Controls.Add(this.btnRemoveAll);
 			base.Controls.Add(this.groupBox1);
 			base.Controls.Add(this.chbDeleteAll);

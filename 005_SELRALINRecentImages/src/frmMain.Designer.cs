@@ -28,7 +28,7 @@ namespace SELRALINRecentImages
             this.tsRemoveOne = new System.Windows.Forms.ToolStripButton();
             this.tsRemoveAll = new System.Windows.Forms.ToolStripButton();
             this.tsbPreview = new System.Windows.Forms.ToolStripButton();
-            this.tsbPreview2 = new System.Windows.Forms.ToolStripButton();
+            this.tsbHidePreview = new System.Windows.Forms.ToolStripButton();
             this.tsbHomepage = new System.Windows.Forms.ToolStripButton();
             this.cmsProgramList = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsmiUninstall = new System.Windows.Forms.ToolStripMenuItem();
@@ -63,7 +63,7 @@ namespace SELRALINRecentImages
             this.tsRemoveOne,
             this.tsRemoveAll,
             this.tsbPreview,
-            this.tsbPreview2,
+            this.tsbHidePreview,
             this.tsbHomepage});
             this.tsMain.Location = new System.Drawing.Point(0, 0);
             this.tsMain.Name = "tsMain";
@@ -138,16 +138,16 @@ namespace SELRALINRecentImages
             this.tsbPreview.Visible = false;
             this.tsbPreview.Click += new System.EventHandler(this.tsbPreview_Click);
             // 
-            // tsbPreview2
+            // tsbHidePreview
             // 
-            this.tsbPreview2.Image = global::SELRALINRecentImages.Properties.Resources._1359040119_kde_folder_open;
-            this.tsbPreview2.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.tsbPreview2.Name = "tsbPreview2";
-            this.tsbPreview2.Size = new System.Drawing.Size(55, 51);
-            this.tsbPreview2.Text = "숨 기 기";
-            this.tsbPreview2.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbPreview2.ToolTipText = "미리 보기를 숨깁니다.";
-            this.tsbPreview2.Click += new System.EventHandler(this.tsbPreview2_Click);
+            this.tsbHidePreview.Image = global::SELRALINRecentImages.Properties.Resources._1359040119_kde_folder_open;
+            this.tsbHidePreview.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbHidePreview.Name = "tsbHidePreview";
+            this.tsbHidePreview.Size = new System.Drawing.Size(55, 51);
+            this.tsbHidePreview.Text = "숨 기 기";
+            this.tsbHidePreview.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.tsbHidePreview.ToolTipText = "미리 보기를 숨깁니다.";
+            this.tsbHidePreview.Click += new System.EventHandler(this.tsbHidePreview_Click);
             // 
             // tsbHomepage
             // 
@@ -253,7 +253,7 @@ namespace SELRALINRecentImages
             this.Name = "frmMain";
             this.Text = "최근 이미지 흔적 관리 -  왓클린 ( .NET Framework 4.0)";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmMain_Load);
             this.Shown += new System.EventHandler(this.frmMain_Shown);
             this.tsMain.ResumeLayout(false);
             this.tsMain.PerformLayout();
@@ -282,9 +282,9 @@ namespace SELRALINRecentImages
         private System.Windows.Forms.ToolStripMenuItem tsmiCopyAll;
         private System.Windows.Forms.ToolStripMenuItem tsmiCopyName;
         private System.Windows.Forms.ToolStripButton tsbPreview;
-        private System.Windows.Forms.ToolStripButton tsbPreview2;
+        private System.Windows.Forms.ToolStripButton tsbHidePreview;
         private System.Windows.Forms.ToolStripButton tsbHomepage;
-        private ColHeader CHProgramName;
+        private ColHeader CHFileName;
         private ColHeader CHLocation;
         private ColHeader CHLastDate;
         private ColHeader CHPublisher;

@@ -20,7 +20,7 @@ namespace SELRALINRecentImages
         {
             InitializeComponent();
 
-            CHProgramName = new ColHeader("파일명", 150, HorizontalAlignment.Left, true);
+            CHFileName = new ColHeader("파일명", 150, HorizontalAlignment.Left, true);
             CHLocation = new ColHeader("위치", 300, HorizontalAlignment.Left, true);
             CHLastDate = new ColHeader("마지막 사용 날짜", 150, HorizontalAlignment.Left, true);
             CHPublisher = new ColHeader("게시자", 100, HorizontalAlignment.Left, true);
@@ -28,7 +28,7 @@ namespace SELRALINRecentImages
 
             this.lvwMain.Anchor = ((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left | AnchorStyles.Right);
             this.lvwMain.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lvwMain.Columns.Add(this.CHProgramName);
+            this.lvwMain.Columns.Add(this.CHFileName);
             this.lvwMain.Columns.Add(this.CHLocation);
             this.lvwMain.Columns.Add(this.CHLastDate);
             this.lvwMain.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
@@ -71,7 +71,7 @@ namespace SELRALINRecentImages
         /// </summary>
         void m_frmImage_Hided(EventArgs e)
         {
-            tsbPreview2.PerformClick();
+            tsbHidePreview.PerformClick();
         }
 
         void lvwMain_KeyUp(object sender, KeyEventArgs e)
@@ -84,7 +84,7 @@ namespace SELRALINRecentImages
                 this.OpenSelectingFolder();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmMain_Load(object sender, EventArgs e)
         {
             this.RefreshView();
         }
@@ -197,7 +197,7 @@ namespace SELRALINRecentImages
                 ListViewItem lvItem = new ListViewItem(new string[] { "", "", "", "", "", "", "", "" });
                 try
                 {
-                    lvItem.SubItems[CHProgramName.Index].Text = Path.GetFileName(recentImage.sValue);
+                    lvItem.SubItems[CHFileName.Index].Text = Path.GetFileName(recentImage.sValue);
                     lvItem.SubItems[CHLocation.Index].Text = recentImage.sValue;
 
                     // Only files that still exist get a date and a thumbnail. Missing ones are
@@ -353,15 +353,15 @@ namespace SELRALINRecentImages
             m_frmImage.Show(this);
 
             this.tsbPreview.Visible = false;
-            this.tsbPreview2.Visible = true;
+            this.tsbHidePreview.Visible = true;
         }
 
-        private void tsbPreview2_Click(object sender, EventArgs e)
+        private void tsbHidePreview_Click(object sender, EventArgs e)
         {
             m_frmImage.Hide();
 
             this.tsbPreview.Visible = true;
-            this.tsbPreview2.Visible = false;
+            this.tsbHidePreview.Visible = false;
         }
 
         private void tsbHomepage_Click(object sender, EventArgs e)

@@ -62,8 +62,8 @@ namespace LanneVia.Forms
 		#endregion
 
 		private System.ComponentModel.IContainer components = null;
-		private System.Windows.Forms.ImageList imagePCManger;
-		public System.Windows.Forms.ListView lvwPCManger;
+		private System.Windows.Forms.ImageList imagePCManager;
+		public System.Windows.Forms.ListView lvwPCManager;
 		private System.Windows.Forms.ColumnHeader columnHeader2;
 
 		public FrmManagerPC()
@@ -91,7 +91,7 @@ namespace LanneVia.Forms
 		/// Matches the tile's displayed text, so renaming an item in the designer silently stops
 		/// its tool from launching. No tile is created with the "컴퓨터 사용 시간" text.
 		/// </summary>
-		private void lvwPCManger_DoubleClick(object sender, EventArgs e)
+		private void lvwPCManager_DoubleClick(object sender, EventArgs e)
 		{
 			try
 			{
@@ -123,7 +123,7 @@ namespace LanneVia.Forms
 
 		private void FrmManagerPC_Load(object sender, EventArgs e)
 		{
-			lvwPCManger.Dock = DockStyle.Fill;		//타일로 뿌려버리게끔 한다.
+			lvwPCManager.Dock = DockStyle.Fill;		//타일로 뿌려버리게끔 한다.
 		}
 
 		protected override void Dispose(bool disposing)
@@ -143,41 +143,41 @@ namespace LanneVia.Forms
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmManagerPC));
 			System.Windows.Forms.ListViewItem listViewItem4 = new System.Windows.Forms.ListViewItem("컴퓨터 정보", 0);
 			System.Windows.Forms.ListViewItem listViewItem5 = new System.Windows.Forms.ListViewItem("Internet Explorer 기록", 1);
-			this.imagePCManger = new System.Windows.Forms.ImageList(this.components);
-			this.lvwPCManger = new System.Windows.Forms.ListView();
+			this.imagePCManager = new System.Windows.Forms.ImageList(this.components);
+			this.lvwPCManager = new System.Windows.Forms.ListView();
 			this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
 			this.SuspendLayout();
 			// 
-			// imagePCManger
+			// imagePCManager
 			// 
-			this.imagePCManger.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imagePCManger.ImageStream")));
-			this.imagePCManger.TransparentColor = System.Drawing.Color.Transparent;
-			this.imagePCManger.Images.SetKeyName(0, "1301055932_menuk-mdk.png");
-			this.imagePCManger.Images.SetKeyName(1, "1359724392_internet_explorer.png");
+			this.imagePCManager.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imagePCManager.ImageStream")));
+			this.imagePCManager.TransparentColor = System.Drawing.Color.Transparent;
+			this.imagePCManager.Images.SetKeyName(0, "1301055932_menuk-mdk.png");
+			this.imagePCManager.Images.SetKeyName(1, "1359724392_internet_explorer.png");
 			// 
-			// lvwPCManger
+			// lvwPCManager
 			// 
-			this.lvwPCManger.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+			this.lvwPCManager.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
 						| System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right));
-			this.lvwPCManger.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
-			this.lvwPCManger.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+			this.lvwPCManager.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+			this.lvwPCManager.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.columnHeader2});
-			this.lvwPCManger.Font = new System.Drawing.Font("맑은 고딕", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+			this.lvwPCManager.Font = new System.Drawing.Font("맑은 고딕", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
 			listViewItem4.StateImageIndex = 0;
-			this.lvwPCManger.Items.AddRange(new System.Windows.Forms.ListViewItem[] {
+			this.lvwPCManager.Items.AddRange(new System.Windows.Forms.ListViewItem[] {
             listViewItem4,
             listViewItem5});
-			this.lvwPCManger.LargeImageList = this.imagePCManger;
-			this.lvwPCManger.Location = new System.Drawing.Point(48, 43);
-			this.lvwPCManger.Margin = new System.Windows.Forms.Padding(0);
-			this.lvwPCManger.Name = "lvwPCManger";
-			this.lvwPCManger.Size = new System.Drawing.Size(462, 239);
-			this.lvwPCManger.TabIndex = 4;
-			this.lvwPCManger.TileSize = new System.Drawing.Size(200, 50);
-			this.lvwPCManger.UseCompatibleStateImageBehavior = false;
-			this.lvwPCManger.View = System.Windows.Forms.View.Tile;
-			this.lvwPCManger.DoubleClick += new System.EventHandler(this.lvwPCManger_DoubleClick);
+			this.lvwPCManager.LargeImageList = this.imagePCManager;
+			this.lvwPCManager.Location = new System.Drawing.Point(48, 43);
+			this.lvwPCManager.Margin = new System.Windows.Forms.Padding(0);
+			this.lvwPCManager.Name = "lvwPCManager";
+			this.lvwPCManager.Size = new System.Drawing.Size(462, 239);
+			this.lvwPCManager.TabIndex = 4;
+			this.lvwPCManager.TileSize = new System.Drawing.Size(200, 50);
+			this.lvwPCManager.UseCompatibleStateImageBehavior = false;
+			this.lvwPCManager.View = System.Windows.Forms.View.Tile;
+			this.lvwPCManager.DoubleClick += new System.EventHandler(this.lvwPCManager_DoubleClick);
 			// 
 			// columnHeader2
 			// 
@@ -188,7 +188,7 @@ namespace LanneVia.Forms
 			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(634, 412);
-			this.Controls.Add(this.lvwPCManger);
+			this.Controls.Add(this.lvwPCManager);
 			this.Name = "FrmManagerPC";
 			this.Text = "컴퓨터 관리";
 			this.Load += new System.EventHandler(this.FrmManagerPC_Load);
