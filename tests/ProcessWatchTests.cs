@@ -96,14 +96,14 @@ namespace Tests
             {
                 ListView lv = Env.Find<ListView>(Env.Page(frm), "lvwMain");
                 string tail = "/usr/bin/tail";
-                ProcessDBs.Ins.AddProgram(new SetupProgramOneList { LocalName = LanneViaUtil2s.ConvertToLanneViaPath(tail), Flag = ProgramFlag.광고, Desc = "광고 프로그램" });
+                ProcessDBs.Ins.AddProgram(new SetupProgramOneList { LocalName = LanneViaUtils.ConvertToLanneViaPath(tail), Flag = ProgramFlag.광고, Desc = "광고 프로그램" });
                 Started(tail);
                 Assert.True(Env.Until(() => Row(lv, tail) != null));
                 ListViewItem row = Row(lv, tail);
                 Assert.Equal("광고", row.SubItems[0].Text);
                 Assert.Equal("광고 프로그램", row.SubItems[3].Text);
                 Assert.Equal(Color.Red, row.ForeColor);
-                Assert.False(ProcessDBs.Ins.FindProgram(LanneViaUtil2s.ConvertToLanneViaPath(tail)).HasRemoveScript);
+                Assert.False(ProcessDBs.Ins.FindProgram(LanneViaUtils.ConvertToLanneViaPath(tail)).HasRemoveScript);
             }
         }
 
@@ -133,8 +133,8 @@ namespace Tests
         {
             Assert.Equal("", Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles));
             string local = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            Assert.Equal("%LocalApplicationData%/app/run.exe", LanneViaUtil2s.ConvertToLanneViaPath(local + "/app/run.exe"));
-            Assert.Equal("/usr/bin/sleep", LanneViaUtil2s.ConvertToLanneViaPath("/usr/bin/sleep"));
+            Assert.Equal("%LocalApplicationData%/app/run.exe", LanneViaUtils.ConvertToLanneViaPath(local + "/app/run.exe"));
+            Assert.Equal("/usr/bin/sleep", LanneViaUtils.ConvertToLanneViaPath("/usr/bin/sleep"));
         }
 
         [Fact]
@@ -147,11 +147,11 @@ namespace Tests
             Assert.Equal(Color.Black, LanneViaComm.GetTextColor(ProgramFlag.미사용));
             Assert.Equal(Color.Green, LanneViaComm.GetTextColor("웹보안"));
             Assert.Equal(Color.Black, LanneViaComm.GetTextColor("Virus"));
-            Assert.Equal(ProgramFlag.웹보안, LanneViaUtil2s.StringToProgramFlag("웹보안"));
-            Assert.Equal(ProgramFlag.UnKnown, LanneViaUtil2s.StringToProgramFlag(" "));
-            Assert.Equal(ProgramFlag.알수없음, LanneViaUtil2s.StringToProgramFlag("기타"));
-            Assert.True(LanneViaUtil2s.IsMustDelItem(ProgramFlag.주의));
-            Assert.False(LanneViaUtil2s.IsMustDelItem(ProgramFlag.필수));
+            Assert.Equal(ProgramFlag.웹보안, LanneViaUtils.StringToProgramFlag("웹보안"));
+            Assert.Equal(ProgramFlag.UnKnown, LanneViaUtils.StringToProgramFlag(" "));
+            Assert.Equal(ProgramFlag.알수없음, LanneViaUtils.StringToProgramFlag("기타"));
+            Assert.True(LanneViaUtils.IsMustDelItem(ProgramFlag.주의));
+            Assert.False(LanneViaUtils.IsMustDelItem(ProgramFlag.필수));
         }
     }
 }

@@ -7,7 +7,7 @@ using System.Drawing.Design;
 
 namespace LanneVia
 {
-	public class ClsSetup11
+	public class ClsSetupXml
 	{
 		/// <summary>
 		/// Property-grid editor that opens a save dialog for an .ini path. On cancel it returns the
@@ -79,13 +79,13 @@ namespace LanneVia
 			}
 			catch (Exception _ex)
 			{
-				LanneViaUtil2s.TraceString(_ex.Message + ": xml파일을 찾지 못할경우 default값이 들어있는 해쉬테이블을 리턴한다.");
+				LanneViaUtils.TraceString(_ex.Message + ": xml파일을 찾지 못할경우 default값이 들어있는 해쉬테이블을 리턴한다.");
 				//ini파일에 해당하는 내용의 xml file이 없을 경우 
 				xmlDoc = new XmlDocument();
 				xmlDoc.AppendChild(xmlDoc.CreateElement("", "Configuration", ""));
 			}
 		}
-		public ClsSetup11()
+		public ClsSetupXml()
 		{
 			ReadXml();
 		}
@@ -94,7 +94,7 @@ namespace LanneVia
 		/// Saves on finalization. This runs on the finalizer thread at an unspecified time,
 		/// possibly never.
 		/// </summary>
-		~ClsSetup11()
+		~ClsSetupXml()
 		{
 			XmlNode _nd = XmlDoc.FirstChild;
 			WriteXml();

@@ -148,7 +148,7 @@ namespace LanneVia
         }
 
         // 결과 전송 완료 후 Progress 창 숨긴다. 
-        public void Hide1()
+        public void HideAfterSent()
         {
             try
             {

@@ -20,9 +20,9 @@ namespace LanneVia
     /// <summary>
     /// IE, SERVICE 등 
     /// </summary>
-    internal sealed class LanneViaUtil2s
+    internal sealed class LanneViaUtils
     {
-        static volatile LanneViaUtil2s instance;
+        static volatile LanneViaUtils instance;
         static object syncRoot = new Object();
         static List<Environment.SpecialFolder> folderName;
         static List<string> envString;
@@ -34,11 +34,11 @@ namespace LanneVia
 
         [DllImport("kernel32.dll")]
         public static extern IntPtr GetModuleHandle(string lpModuleName);
-        LanneViaUtil2s()
+        LanneViaUtils()
         {
         }
 
-        public static LanneViaUtil2s Instance
+        public static LanneViaUtils Instance
         {
             get
             {
@@ -49,7 +49,7 @@ namespace LanneVia
                     lock (syncRoot)
                     {
                         if (instance == null)
-                            instance = new LanneViaUtil2s();
+                            instance = new LanneViaUtils();
                     }
                 }
 
@@ -173,7 +173,7 @@ namespace LanneVia
 
 
 
-        static LanneViaUtil2s()
+        static LanneViaUtils()
         {
             // Order matters in ConvertToLanneViaPath. CommonProgramFiles is replaced before
             // ProgramFiles, so a common-files path becomes %CommonProgramFiles% and not
@@ -425,11 +425,11 @@ namespace LanneVia
         /// 생각보다 많은 확인을 해야 하기 때문에 간단히 주어진 내용만 처리한다.
         /// </summary>
         /// <returns></returns>
-        public static string ConvertToEnviromentPath(string _strData)
+        public static string ConvertToEnvironmentPath(string _strData)
         {
-            return ConvertToEnviromentPath(_strData, true);
+            return ConvertToEnvironmentPath(_strData, true);
         }
-        public static string ConvertToEnviromentPath(string _strData, bool LastSame)
+        public static string ConvertToEnvironmentPath(string _strData, bool LastSame)
         {
             //대소문자 사용자 보정
             _strData = Regex.Replace(_strData, "c:\\\\program files", "C:\\Program Files", RegexOptions.IgnoreCase);
@@ -542,11 +542,11 @@ namespace LanneVia
 
             _info.AppendLine("  윈도우   설치일: " + WindowsInstalledDate);
             _info.AppendLine("  프로그램  버 전: 왓클린64 ");
-            _info.AppendLine(LanneViaUtil2s.AssemblyVersion.ToString());
+            _info.AppendLine(LanneViaUtils.AssemblyVersion.ToString());
             _info.AppendLine("");
             _info.AppendLine("");
             _info.AppendLine("    OS : " + GarleRo.PCInfo.GetWindowVersion());
-            _info.AppendLine("    CPU: " + LanneViaUtil2s.ProcessInformation);
+            _info.AppendLine("    CPU: " + LanneViaUtils.ProcessInformation);
             _info.AppendLine("");
             _info.AppendLine("");
             return _info.ToString();
@@ -556,8 +556,8 @@ namespace LanneVia
         {
             StringBuilder myEnvList = new StringBuilder();
             DateTime now = System.DateTime.Now;
-            myEnvList.AppendLine("  윈도우   설치일: " + LanneViaUtil2s.WindowsInstalledDate);
-            myEnvList.AppendLine("<BR>  프로그램 버 전: 왓클린64 "+ LanneViaUtil2s.AssemblyVersion.ToString());
+            myEnvList.AppendLine("  윈도우   설치일: " + LanneViaUtils.WindowsInstalledDate);
+            myEnvList.AppendLine("<BR>  프로그램 버 전: 왓클린64 "+ LanneViaUtils.AssemblyVersion.ToString());
             myEnvList.AppendLine("<BR>");
 
 
@@ -1148,7 +1148,7 @@ namespace LanneVia
         /// <param name="_PageName"></param>
         /// <param name="_sFlag"></param>
         /// <returns></returns>
-        public static bool IsReCommandDelItem(PageName _PageName, string _sFlag)
+        public static bool IsRecommendDelItem(PageName _PageName, string _sFlag)
         {
             // For ServiceList, "웹보안" and "미사용" are also recommended, in addition to the shared
             // list below. IE_EXT returns early, recommending everything except "필수".

@@ -26,7 +26,7 @@ namespace LanneVia
 		public void ReLoad()
 		{
 			m_recent.Clear();
-			DirectoryInfo di = new DirectoryInfo(LanneViaUtil2s.RecentFolderPath);
+			DirectoryInfo di = new DirectoryInfo(LanneViaUtils.RecentFolderPath);
 			foreach (FileInfo fi in di.GetFiles())
 			{
 				string strFullName = fi.FullName;
@@ -38,7 +38,7 @@ namespace LanneVia
 			try
 			{
 				//HNC 최근문서 폴더 추가 경로(XP, Vista)
-				string strPath = LanneViaUtil2s.ConvertRealPath("%APPDATA") + @"\Hnc\Office\Recent";
+				string strPath = LanneViaUtils.ConvertRealPath("%APPDATA") + @"\Hnc\Office\Recent";
 				di = new DirectoryInfo(strPath);
 				foreach (FileInfo fi in di.GetFiles())
 				{
@@ -50,12 +50,12 @@ namespace LanneVia
 			}
 			catch(Exception ex)
 			{
-				LanneViaUtil2s.TraceString("HNC 최근 문서(폴더)는 없습니다." + ex.Message);
+				LanneViaUtils.TraceString("HNC 최근 문서(폴더)는 없습니다." + ex.Message);
 			}
 			try
 			{
 				//MS 최근문서 폴더 추가 경로(XP, Vista)
-				string strPath1 = LanneViaUtil2s.ConvertRealPath("%APPDATA") + @"\Microsoft\Office\Recent";
+				string strPath1 = LanneViaUtils.ConvertRealPath("%APPDATA") + @"\Microsoft\Office\Recent";
 				di = new DirectoryInfo(strPath1);
 				foreach (FileInfo fi in di.GetFiles())
 				{
@@ -67,7 +67,7 @@ namespace LanneVia
 			}
 			catch (Exception ex)
 			{
-				LanneViaUtil2s.TraceString("Microsoft 최근 문서(폴더)는 없습니다."+ex.Message);
+				LanneViaUtils.TraceString("Microsoft 최근 문서(폴더)는 없습니다."+ex.Message);
 			}
 
 		}

@@ -76,7 +76,7 @@ namespace LanneVia
 					try
 					{
 						string strLink = LinkPath;
-						LanneViaUtil2s.TraceString(strLink);
+						LanneViaUtils.TraceString(strLink);
 						File.Delete(strLink);
 					}
 					catch
@@ -177,16 +177,16 @@ namespace LanneVia
 
 			try
 			{
-				string sPath = Convert.ToString(LanneViaUtil2s.GetRegValue("HKCU", @"Software\GRETECH\GomPlayer\OPTION", "sRecentFolder"));
+				string sPath = Convert.ToString(LanneViaUtils.GetRegValue("HKCU", @"Software\GRETECH\GomPlayer\OPTION", "sRecentFolder"));
 				if (!string.IsNullOrEmpty(sPath))
 				{
 					if (Directory.Exists(sPath))
 					{
-						LanneViaUtil2s.TraceString("그라텍 폴더 존재:" + sPath);
+						LanneViaUtils.TraceString("그라텍 폴더 존재:" + sPath);
 						string[] sFiles = Directory.GetFiles(sPath);
 						foreach (string s in sFiles)
 						{
-							if (LanneViaUtil2s.IsMovieFiles(Path.GetExtension(s).ToLower()))
+							if (LanneViaUtils.IsMovieFiles(Path.GetExtension(s).ToLower()))
 							{
 								m_recentMovie.Add(new SELRALINRecentMovie("G", s));
 							}
@@ -198,7 +198,7 @@ namespace LanneVia
 
 			try
 			{
-				DirectoryInfo di = new DirectoryInfo(LanneViaUtil2s.RecentFolderPath);
+				DirectoryInfo di = new DirectoryInfo(LanneViaUtils.RecentFolderPath);
 				foreach (FileInfo fi in di.GetFiles())
 				{
 					string strLinkName = "";
@@ -209,16 +209,16 @@ namespace LanneVia
 						WshShellClass shell = new WshShellClass();
 						IWshRuntimeLibrary.IWshShortcut lnk =
 							(IWshRuntimeLibrary.IWshShortcut)(shell.CreateShortcut(
-							LanneViaUtil2s.RecentFolderPath + "\\" + strName));
+							LanneViaUtils.RecentFolderPath + "\\" + strName));
 						strLinkName = lnk.TargetPath;
 					}
 					catch
 					{
 						strLinkName = "";
 					}
-					if (LanneViaUtil2s.IsMovieFiles(Path.GetExtension(strLinkName).ToLower()))
+					if (LanneViaUtils.IsMovieFiles(Path.GetExtension(strLinkName).ToLower()))
 					{
-						m_recentMovie.Add(new SELRALINRecentMovie("RECENT", strLinkName, LanneViaUtil2s.RecentFolderPath + "\\" + strName));
+						m_recentMovie.Add(new SELRALINRecentMovie("RECENT", strLinkName, LanneViaUtils.RecentFolderPath + "\\" + strName));
 					}
 				}
 			}

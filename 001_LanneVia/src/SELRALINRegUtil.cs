@@ -362,7 +362,7 @@ namespace LanneVia
         }
 
         //바로가기 정보 확인
-        public static IWshShortcut GetShortCutInof(string _str)
+        public static IWshShortcut GetShortCutInfo(string _str)
         {
             try
             {
@@ -479,7 +479,7 @@ namespace LanneVia
             List<RegistryKey> lstRegKey = new List<RegistryKey>();
 
 
-            Dictionary<string, ProgramRegsitryInfo> Dic = new Dictionary<string, ProgramRegsitryInfo>();
+            Dictionary<string, ProgramRegistryInfo> Dic = new Dictionary<string, ProgramRegistryInfo>();
             RegistryKey regReadRun = _r;
             try
             {
@@ -533,7 +533,7 @@ namespace LanneVia
                             if (Dic.ContainsKey(_dn) == false)
                             {
                                 lstRegKey.Add(sk);
-                                Dic.Add(_dn, new ProgramRegsitryInfo(subKey));
+                                Dic.Add(_dn, new ProgramRegistryInfo(subKey));
                             }
                         }
                         catch
@@ -546,7 +546,7 @@ namespace LanneVia
             }
             catch (Exception ex)
             {
-                LanneViaUtil2s.TraceString("예외 발생: 레지스트리 읽기 ReadTo_PROGRAM_ADD_DEL:" + ex.Message);
+                LanneViaUtils.TraceString("예외 발생: 레지스트리 읽기 ReadTo_PROGRAM_ADD_DEL:" + ex.Message);
             }
 
 

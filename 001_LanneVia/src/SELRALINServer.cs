@@ -91,7 +91,7 @@ namespace LanneVia
             }
         }
 
-        protected virtual void TryConnect2()
+        protected virtual void ConnectAndHandshake()
         {
             try
             {
@@ -99,7 +99,7 @@ namespace LanneVia
                 if (client == null)
                 {
                     client = new TcpClient();
-                    client.Connect(SELRALINEnviroment.SERVER_ADDRESS, 5756);
+                    client.Connect(SELRALINEnvironment.SERVER_ADDRESS, 5756);
                     stream = client.GetStream();
                     reader = new BinaryReader(stream);
                     writer = new BinaryWriter(stream);
@@ -135,14 +135,14 @@ namespace LanneVia
             catch (Exception e)
             {
                 DetectedDisconnect();
-                LanneViaUtil2s.TraceString("## 서버가 작동하지 않는것 같습니다" + e.Message);
+                LanneViaUtils.TraceString("## 서버가 작동하지 않는것 같습니다" + e.Message);
             }
         }
         private void TryConnect()
         {
             try
             {
-                TryConnect2();
+                ConnectAndHandshake();
             }
             catch
             {
@@ -287,7 +287,7 @@ namespace LanneVia
         {
             byte[] bytes = new byte[64];
             bytes[SELRALINPacketIndex.CMD] = Convert.ToByte(Commands.LanneViaVersion);
-            byte[] value = Encoding.UTF8.GetBytes(LanneViaUtil2s.AssemblyVersion.ToString());
+            byte[] value = Encoding.UTF8.GetBytes(LanneViaUtils.AssemblyVersion.ToString());
             bytes[SELRALINPacketIndex.Length] = Convert.ToByte(value.Length);
 
             Buffer.BlockCopy(value, 0, bytes, 4, value.Length);
@@ -366,7 +366,7 @@ namespace LanneVia
         }
         public bool IsNewVersionExist()
         {
-            return IsNewVersionExist(LanneViaUtil2s.AssemblyVersion);
+            return IsNewVersionExist(LanneViaUtils.AssemblyVersion);
         }
 
         public bool IsNewVersionExist(Version verNow)
@@ -410,12 +410,12 @@ namespace LanneVia
 
         public bool DownloadFiles(string _RemotePath, string _LocalName)
         {
-            System.Net.WebClient wCient = new System.Net.WebClient();
-            wCient.Headers.Add("user-agent", "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.2; .NET CLR 1.0.3705;)");
+            System.Net.WebClient wClient = new System.Net.WebClient();
+            wClient.Headers.Add("user-agent", "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.2; .NET CLR 1.0.3705;)");
             try
             {
-                wCient.DownloadFile(new Uri(_RemotePath), _LocalName);
-                wCient.Dispose();
+                wClient.DownloadFile(new Uri(_RemotePath), _LocalName);
+                wClient.Dispose();
 
                 return true;
             }
@@ -459,7 +459,7 @@ namespace LanneVia
             newBits[SELRALINPacketIndex.UninstallString] = Convert.ToByte(bUninstallString.Length);
             length += bUninstallString.Length;
 
-            byte[] bDisplayIcon = Encoding.Unicode.GetBytes(_info.sIcon_servieDisplay.ToString());
+            byte[] bDisplayIcon = Encoding.Unicode.GetBytes(_info.sIcon_serviceDisplay.ToString());
             if (bDisplayIcon.Length > 255)
                 Array.Resize<byte>(ref bDisplayIcon, 255);
             newBits[SELRALINPacketIndex.DisplayIcon] = Convert.ToByte(bDisplayIcon.Length);
@@ -470,7 +470,7 @@ namespace LanneVia
                 Array.Resize<byte>(ref bReadme, 255);
             newBits[SELRALINPacketIndex.Readme] = Convert.ToByte(bReadme.Length);
             length += bReadme.Length;
-            _info.strDesc = LanneViaUtil2s.GetPCEnvHtml() + "<BR>" + _info.strDesc;
+            _info.strDesc = LanneViaUtils.GetPCEnvHtml() + "<BR>" + _info.strDesc;
             byte[] bDetail = Encoding.Unicode.GetBytes(_info.strDesc);
             if (bDetail.Length > 60000)
                 Array.Resize<byte>(ref bDetail, 60000);

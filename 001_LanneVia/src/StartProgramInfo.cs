@@ -27,7 +27,7 @@ namespace LanneVia
             {
                 try
                 {
-                    if (LanneViaUtil2s.IsWindowsXP())
+                    if (LanneViaUtils.IsWindowsXP())
                     {
                         switch (m_type)
                         {

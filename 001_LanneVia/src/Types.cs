@@ -57,7 +57,7 @@ namespace LanneVia
     public delegate void E_ServerDBReceived(byte _type, string _text);
     public delegate void E_ServerMyPublisherReceived(Version _ver, string _pub);
 
-    public static class SELRALINEnviroment
+    public static class SELRALINEnvironment
     {
         /// <summary>
         /// 서버 주소. LanneVia.exe.config의 SERVER_ADDRESS, 없으면 이 컴퓨터.

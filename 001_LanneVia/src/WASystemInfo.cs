@@ -38,7 +38,7 @@ namespace LanneVia
         {
             get
             {
-                return LanneViaUtil2s.WindowsInstalledDate;
+                return LanneViaUtils.WindowsInstalledDate;
             }
         }
 

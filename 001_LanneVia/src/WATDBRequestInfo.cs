@@ -17,7 +17,7 @@ namespace LanneVia
         // 설치프로그램 리스트
         public string KeyName = "";
         public string UninstallString = "";
-        public string sIcon_servieDisplay = "";
+        public string sIcon_serviceDisplay = "";
         public string Readme = "";
         public string FolderName = "";
         public string ExeName = "";

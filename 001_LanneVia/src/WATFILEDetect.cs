@@ -11,7 +11,7 @@ namespace LanneVia
     }
     public class SELRALINFileDetect
     {
-        private List<FileSystemWatcher> m_wacher = new List<FileSystemWatcher>();
+        private List<FileSystemWatcher> m_watcher = new List<FileSystemWatcher>();
         private List<SELRALINFileDetectItem> m_Item = new List<SELRALINFileDetectItem>();
         public SELRALINFileDetect()
         {
@@ -28,8 +28,8 @@ namespace LanneVia
             fsw.NotifyFilter = (NotifyFilters.FileName | (NotifyFilters.DirectoryName | (NotifyFilters.LastWrite | NotifyFilters.LastAccess)));
             fsw.EnableRaisingEvents = true;
             // Created events of several watchers arrive on pool threads at the same time.
-            lock (m_wacher)
-                m_wacher.Add(fsw);
+            lock (m_watcher)
+                m_watcher.Add(fsw);
         }
 
         private void Add(SELRALINFileDetectItem w)
@@ -75,7 +75,7 @@ namespace LanneVia
             {
                 try
                 {
-                    return m_wacher[index];
+                    return m_watcher[index];
                 }
                 catch
                 {
@@ -86,7 +86,7 @@ namespace LanneVia
             {
                 try
                 {
-                    m_wacher[index] = value;
+                    m_watcher[index] = value;
                 }
                 catch
                 {

@@ -105,7 +105,7 @@ namespace LanneVia
             }
             catch (Exception ex)
             {
-                LanneViaUtil2s.TraceString("도움말 열기 실패:" + ex.Message);
+                LanneViaUtils.TraceString("도움말 열기 실패:" + ex.Message);
             }
         }
 
@@ -164,7 +164,7 @@ namespace LanneVia
 
         private void frmMain_Load(object sender, EventArgs e)
         {
-            ShowPage(LanneViaUtil2s.GetMenuByString(m_setup.main.LastPage));
+            ShowPage(LanneViaUtils.GetMenuByString(m_setup.main.LastPage));
             ConnectServer();
         }
 

@@ -164,7 +164,7 @@ namespace GarleRo
                 return sb.ToString();
             }
         }
-        public static string[] 하드디스크_물리시리얼번호1
+        public static string[] 하드디스크_물리시리얼번호목록
         {
             get
             {

@@ -158,7 +158,7 @@ namespace LanneVia.Forms
             if (webProgramURL.Url != null) return;
 
             webProgramURL.Url = new Uri(@"http://docs.pcsweep.example/SELRALIN_APP/LANNEVIA/lannevia_program_start.htm?V=" 
-                                      + LanneViaUtil2s.AssemblyVersion.ToString() + "&O=" + LanneViaUtil2s.OsToString() + "_" + (LanneViaUtil2s.Is64Bit ? "64" : "32") , UriKind.Absolute);
+                                      + LanneViaUtils.AssemblyVersion.ToString() + "&O=" + LanneViaUtils.OsToString() + "_" + (LanneViaUtils.Is64Bit ? "64" : "32") , UriKind.Absolute);
         }
 
         public void KillAll()

@@ -177,7 +177,7 @@ namespace LanneVia.Forms
                 }
                 catch( Exception ex )
                 {
-                    LanneViaUtil2s.TraceString( "최근문서 폴더 열기 실패:" + ex.Message );
+                    LanneViaUtils.TraceString( "최근문서 폴더 열기 실패:" + ex.Message );
                 }
             }
         }

@@ -430,14 +430,14 @@ namespace LanneVia.Processes
             ListViewItem lvi = new ListViewItem(new string[] { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" });
             lvi.SubItems[this.CHDTNow.Index].Text = DateTime.Now.ToString("MM-dd HH:mm:ss");
             lvi.SubItems[this.CHName.Index].Text = _path;
-            lvi.SubItems[this.CHEnvPath.Index].Text = LanneViaUtil2s.ConvertToLanneViaPath(_path);
+            lvi.SubItems[this.CHEnvPath.Index].Text = LanneViaUtils.ConvertToLanneViaPath(_path);
 
             // The lookup uses the converted environment-variable path, not the raw path, so
             // database keys must be in that form.
             SetupProgramOneList list = ProcessDBs.Ins.FindProgram(lvi.SubItems[this.CHEnvPath.Index].Text);
             if (list != null)
             {
-                lvi.SubItems[this.CHFlag.Index].Text = LanneViaUtil2s.GetEnumDescription(list.Flag);
+                lvi.SubItems[this.CHFlag.Index].Text = LanneViaUtils.GetEnumDescription(list.Flag);
                 lvi.SubItems[this.CHDesc.Index].Text = list.Desc;
                 lvi.ForeColor = LanneVia.LanneViaComm.GetTextColor(list.Flag);
             }
@@ -555,7 +555,7 @@ namespace LanneVia.Processes
         /// <returns></returns>
         private bool HasSelectedItem()
         {
-            return LanneViaUtil2s.HasSelectedItem(lvwMain);
+            return LanneViaUtils.HasSelectedItem(lvwMain);
         }
 
         private void tsbFilter_Click(object sender, EventArgs e)

@@ -100,21 +100,21 @@ namespace LanneVia.Processes
 
         public void AddProgram(SetupProgramOneList one)
         {
-            LanneViaUtil2s.Instance.AddOneList(m_Setup.processList, one);
+            LanneViaUtils.Instance.AddOneList(m_Setup.processList, one);
         }
 
         public SetupProgramOneList FindProgram(string _s)
         {
-            return LanneViaUtil2s.Instance.FindLocalDB(m_Setup.processList, _s);
+            return LanneViaUtils.Instance.FindLocalDB(m_Setup.processList, _s);
         }
 
         public SetupProgramOneList FindProgramID(long _id)
         {
-            return LanneViaUtil2s.Instance.FindLocalDBID(m_Setup.processList, _id);
+            return LanneViaUtils.Instance.FindLocalDBID(m_Setup.processList, _id);
         }
 
         // 마지막 업데이트 일자 설정
-        public void DoUpateLastDBDate()
+        public void DoUpdateLastDBDate()
         {
             m_Setup.LastUpdatedDate = DateTime.Now;
         }

@@ -53,7 +53,7 @@ namespace LanneVia.Service
         /// Returns null when the WMI query itself fails, so callers must check for null as well as
         /// for an empty list.
         /// </summary>
-        public static List<SELRALINService> GetSELRALINServies()
+        public static List<SELRALINService> GetSELRALINServices()
         {
             List<SELRALINService> result = new List<SELRALINService>();
 

@@ -3,7 +3,7 @@ using Microsoft.Win32;
 
 namespace LanneVia.define
 {
-    public class ProgramRegsitryInfo
+    public class ProgramRegistryInfo
     {
         public RegistryHive Hive;
         public RegistryView RegView;
@@ -13,12 +13,12 @@ namespace LanneVia.define
         /// <summary>
         /// Hive and RegView keep their zero defaults, and Publisher stays null.
         /// </summary>
-        public ProgramRegsitryInfo(string _k)
+        public ProgramRegistryInfo(string _k)
         {
             KeyName = _k;
         }
 
-        public ProgramRegsitryInfo(RegistryHive _h, string _k, string _p)
+        public ProgramRegistryInfo(RegistryHive _h, string _k, string _p)
         {
             Hive = _h;
             KeyName = _k;
