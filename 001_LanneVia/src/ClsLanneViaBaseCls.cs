@@ -37,7 +37,7 @@ namespace LanneVia
         protected string GetProfileString( string section, string key, string def, int size, string filePath )
         {
             StringBuilder temp = new StringBuilder( 255 );
-            int i = GetPrivateProfileString( section, key, def, temp, size, filePath );
+            GetPrivateProfileString( section, key, def, temp, size, filePath );
             return temp.ToString();
         }
         protected string GetProfileString( string key, string def, int size )

@@ -68,7 +68,6 @@ namespace LanneVia
 					xmlDoc.XmlResolver = null;
 					xmlDoc.Load(XML_PATH);
 					XmlFirstNode = xmlDoc.DocumentElement;
-					XmlNode _nd1 = XmlDoc.SelectSingleNode("/Configuration");
 				}
 				else
 				{
@@ -96,7 +95,6 @@ namespace LanneVia
 		/// </summary>
 		~ClsSetupXml()
 		{
-			XmlNode _nd = XmlDoc.FirstChild;
 			WriteXml();
 		}
 

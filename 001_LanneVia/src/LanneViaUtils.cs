@@ -536,7 +536,6 @@ namespace LanneVia
         {
 
             StringBuilder _info = new StringBuilder();
-            DateTime now = System.DateTime.Now;
             _info.AppendLine(" ");
             _info.AppendLine("  ");
 
@@ -555,7 +554,6 @@ namespace LanneVia
         public static string GetPCEnvHtml()
         {
             StringBuilder myEnvList = new StringBuilder();
-            DateTime now = System.DateTime.Now;
             myEnvList.AppendLine("  윈도우   설치일: " + LanneViaUtils.WindowsInstalledDate);
             myEnvList.AppendLine("<BR>  프로그램 버 전: 왓클린64 "+ LanneViaUtils.AssemblyVersion.ToString());
             myEnvList.AppendLine("<BR>");
@@ -810,7 +808,6 @@ namespace LanneVia
                 Console.WriteLine("DLLUNLOAD:(_path)" + _path);
 
                 IntPtr PtrModule;
-                int errorCode;
                 foreach (string s in listUnloadPath)
                 {
                     if (!File.Exists(s))
@@ -829,7 +826,6 @@ namespace LanneVia
                         // the method with false, even if other paths remain.
                         if (PtrModule == IntPtr.Zero)
                         {
-                            errorCode = Marshal.GetLastWin32Error();
                             return false;
                         }
 
@@ -1328,14 +1324,7 @@ namespace LanneVia
                 // final-consonant index as its remainder mod 28, where 0 means none. For example,
                 // 44033 gives 1, so there is a final consonant, and 44032 gives 0.
                 t = tmp % 28;
-                int t1;
-                if (t == 0)
-                {
-                    t1 = 0;
-                }
-                else
-                    t1 = 1;
-                return (Convert.ToBoolean(t1));
+                return t != 0;
             }
         }
 

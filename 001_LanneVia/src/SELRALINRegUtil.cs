@@ -388,7 +388,7 @@ namespace LanneVia
                 if (rkApp_Local.GetValue(_app) == null)
                 {
                     // Add startup, boot
-                    rkApp_Local.SetValue(_app, Application.ExecutablePath.ToString());
+                    rkApp_Local.SetValue(_app, Application.ExecutablePath);
                 }
                 rkApp_Local.Close();
             }

@@ -179,7 +179,7 @@ namespace LanneVia
             Commands cmd = ((Commands)_data[0]);
             try
             {
-                length = _data[Convert.ToByte(SELRALINPacketIndex.Length)];
+                length = _data[SELRALINPacketIndex.Length];
                 switch (cmd)
                 {
                     case Commands.LanneViaVersion:
@@ -205,7 +205,7 @@ namespace LanneVia
                     case Commands.LanneViaUpdatePath:
                         {
                             UpdatePath = "";
-                            length += _data[Convert.ToByte(SELRALINPacketIndex.Length2)] * 256;
+                            length += _data[SELRALINPacketIndex.Length2] * 256;
                             if (length <= (64 - 4))
                             {
                                 UpdatePath += Encoding.Unicode.GetString(_data, 4, length);
@@ -224,7 +224,7 @@ namespace LanneVia
                     case Commands.LanneViaMyPublisher:
                         {
                             Version _ver = new Version(Encoding.Unicode.GetString(_data, 10, length));
-                            length = (Convert.ToInt32(_data[4]) * 256) + Convert.ToInt32(_data[5]);
+                            length = (_data[4] * 256) + _data[5];
                             string _pub="";
                             if (length > 0)
                             {
@@ -247,7 +247,7 @@ namespace LanneVia
                     case Commands.LanneViaNewestDBRequest:
                     case Commands.LanneViaNewestDBRequest_0_6_9_2:
                         byte _type = _data[SELRALINPacketIndex.Device];
-                        length = (Convert.ToInt32(_data[SELRALINPacketIndex.Length]) * 256) + Convert.ToInt32(_data[SELRALINPacketIndex.Length2]);
+                        length = (_data[SELRALINPacketIndex.Length] * 256) + _data[SELRALINPacketIndex.Length2];
                         string strText = GetString(length);
                         if (ServerDBReceived != null)
                         {
@@ -320,7 +320,7 @@ namespace LanneVia
         {
             byte[] bytes = new byte[64];
             bytes[SELRALINPacketIndex.CMD] = Convert.ToByte(Commands.LanneViaDBVersion2);
-            byte[] value = Encoding.UTF8.GetBytes(strVer.ToString());
+            byte[] value = Encoding.UTF8.GetBytes(strVer);
             bytes[SELRALINPacketIndex.Length] = Convert.ToByte(value.Length);
             bytes[SELRALINPacketIndex.Length2] = Convert.ToByte(_index);
 
@@ -390,10 +390,9 @@ namespace LanneVia
                 if (string.IsNullOrEmpty(UpdatePath) == false && DownloadFiles(UpdatePath, InstallFileName))
                 {
                     System.Threading.Thread.Sleep(1000);
-                    string s = InstallFileName;
-                    if (System.IO.File.Exists(s))
+                    if (System.IO.File.Exists(InstallFileName))
                     {
-                        System.Diagnostics.Process pp = System.Diagnostics.Process.Start(InstallFileName);
+                        System.Diagnostics.Process.Start(InstallFileName);
                         return true;
                     }
                 }
@@ -444,28 +443,28 @@ namespace LanneVia
             newBits[SELRALINPacketIndex.PageName] = Convert.ToByte(bPageName.Length);
             length += bPageName.Length;
 
-            byte[] bDisplayName = Encoding.Unicode.GetBytes(_info.strTitle.ToString());
+            byte[] bDisplayName = Encoding.Unicode.GetBytes(_info.strTitle);
             length += MakeSendData(ref newBits, SELRALINPacketIndex.DisplayName, ref bDisplayName, 255);
 
-            byte[] bKeyName = Encoding.Unicode.GetBytes(_info.KeyName.ToString());
+            byte[] bKeyName = Encoding.Unicode.GetBytes(_info.KeyName);
             if (bKeyName.Length > 255)
                 Array.Resize<byte>(ref bKeyName, 255);
             newBits[SELRALINPacketIndex.KeyName] = Convert.ToByte(bKeyName.Length);
             length += bKeyName.Length;
 
-            byte[] bUninstallString = Encoding.Unicode.GetBytes(_info.UninstallString.ToString());
+            byte[] bUninstallString = Encoding.Unicode.GetBytes(_info.UninstallString);
             if (bUninstallString.Length > 255)
                 Array.Resize<byte>(ref bUninstallString, 255);
             newBits[SELRALINPacketIndex.UninstallString] = Convert.ToByte(bUninstallString.Length);
             length += bUninstallString.Length;
 
-            byte[] bDisplayIcon = Encoding.Unicode.GetBytes(_info.sIcon_serviceDisplay.ToString());
+            byte[] bDisplayIcon = Encoding.Unicode.GetBytes(_info.sIcon_serviceDisplay);
             if (bDisplayIcon.Length > 255)
                 Array.Resize<byte>(ref bDisplayIcon, 255);
             newBits[SELRALINPacketIndex.DisplayIcon] = Convert.ToByte(bDisplayIcon.Length);
             length += bDisplayIcon.Length;
 
-            byte[] bReadme = Encoding.Unicode.GetBytes(_info.Readme.ToString());
+            byte[] bReadme = Encoding.Unicode.GetBytes(_info.Readme);
             if (bReadme.Length > 255)
                 Array.Resize<byte>(ref bReadme, 255);
             newBits[SELRALINPacketIndex.Readme] = Convert.ToByte(bReadme.Length);
@@ -479,17 +478,17 @@ namespace LanneVia
             length += bDetail.Length;
 
             _info.URLInfoAbout = _info.URLInfoAbout.Replace("http://", "");
-            byte[] bURLInfoAbout = Encoding.Unicode.GetBytes(_info.URLInfoAbout.ToString());
+            byte[] bURLInfoAbout = Encoding.Unicode.GetBytes(_info.URLInfoAbout);
             length += MakeSendData(ref newBits, SELRALINPacketIndex.URLInfoAbout, ref bURLInfoAbout, 255);
 
             _info.URLUpdateInfo = _info.URLUpdateInfo.Replace("http://", "");
-            byte[] bURLUpdateInfo = Encoding.Unicode.GetBytes(_info.URLUpdateInfo.ToString());
+            byte[] bURLUpdateInfo = Encoding.Unicode.GetBytes(_info.URLUpdateInfo);
             if (bURLUpdateInfo.Length > 255)
                 Array.Resize<byte>(ref bURLUpdateInfo, 255);
             newBits[SELRALINPacketIndex.URLUpdateInfo] = Convert.ToByte(bURLUpdateInfo.Length);
             length += bURLUpdateInfo.Length;
 
-            byte[] bPublisher = Encoding.Unicode.GetBytes(_info.Publisher.ToString());
+            byte[] bPublisher = Encoding.Unicode.GetBytes(_info.Publisher);
             length += MakeSendData(ref newBits, SELRALINPacketIndex.Publisher, ref bPublisher, 255);
 
             SendBytes(newBits);
@@ -535,7 +534,7 @@ namespace LanneVia
             byte[] value = Encoding.Unicode.GetBytes(_name);
 
             bytes[SELRALINPacketIndex.CMD] = Convert.ToByte(Commands.LanneViaNewestDBRequest);
-            bytes[SELRALINPacketIndex.Device] = Convert.ToByte(_type);
+            bytes[SELRALINPacketIndex.Device] = _type;
             bytes[SELRALINPacketIndex.Length] = Convert.ToByte(value.Length / 256);
             bytes[SELRALINPacketIndex.Length2] = Convert.ToByte(value.Length % 256);
 

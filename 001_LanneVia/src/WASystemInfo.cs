@@ -48,7 +48,6 @@ namespace LanneVia
             get
             {
                 System.Text.StringBuilder strSB = new StringBuilder();
-                System.Collections.Generic.List<string> _diskInfo = new System.Collections.Generic.List<string>();
                 // The WMI query goes through the machine's own name rather than ".". It can throw
                 // on WMI failure, and nothing in this getter catches that.
                 System.Management.ManagementScope msScope = new System.Management.ManagementScope(@"\\" + Environment.MachineName + @"\root\cimv2");

@@ -126,7 +126,6 @@ namespace GarleRo
             get
             {
                 StringBuilder sb = new StringBuilder();
-                List<String> HDDs = new List<string>();
 
                 // The scope names the local machine explicitly; both serial properties run a fresh
                 // WMI query on every get.

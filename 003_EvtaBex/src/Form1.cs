@@ -62,8 +62,7 @@ namespace EvtaBex
 			}
 			// This runs after the try, so an unknown version (Major 1 from the default) also
 			// disables every control and replaces the label.
-			bool flag = this.IEVersion.Major <= 6;
-			if (flag)
+			if (this.IEVersion.Major <= 6)
 			{
 				this.lblIEVersion.Text = "IE 6 이하는 지원하지 않습니다." + Environment.NewLine + "현재 버전:" + this.IEVersion;
 				this.lblIEVersion.ForeColor = Color.Red;
@@ -78,8 +77,7 @@ namespace EvtaBex
 		{
 			// Re-checks the version even though Form1_Load disables this button at Major 6 or
 			// below.
-			bool flag = this.IEVersion.Major <= 6;
-			if (!flag)
+			if (this.IEVersion.Major > 6)
 			{
 				global::System.Diagnostics.Process.Start("rundll32.exe", "InetCpl.cpl,ClearMyTracksByProcess 4351");
 			}
@@ -110,28 +108,23 @@ namespace EvtaBex
 			{
 				// Each checked item starts its own rundll32 without waiting, so several may run at
 				// once. With none checked, nothing happens.
-				bool checked_ = this.chbTemporaryInternetFiles.Checked;
-				if (checked_)
+				if (this.chbTemporaryInternetFiles.Checked)
 				{
 					global::System.Diagnostics.Process.Start("rundll32.exe", "InetCpl.cpl,ClearMyTracksByProcess 8");
 				}
-				bool checked2 = this.chbCookie.Checked;
-				if (checked2)
+				if (this.chbCookie.Checked)
 				{
 					global::System.Diagnostics.Process.Start("rundll32.exe", "InetCpl.cpl,ClearMyTracksByProcess 2");
 				}
-				bool checked3 = this.chbHistory.Checked;
-				if (checked3)
+				if (this.chbHistory.Checked)
 				{
 					global::System.Diagnostics.Process.Start("rundll32.exe", "InetCpl.cpl,ClearMyTracksByProcess 1");
 				}
-				bool checked4 = this.chbFormData.Checked;
-				if (checked4)
+				if (this.chbFormData.Checked)
 				{
 					global::System.Diagnostics.Process.Start("rundll32.exe", "InetCpl.cpl,ClearMyTracksByProcess 16");
 				}
-				bool checked5 = this.chbPasswords.Checked;
-				if (checked5)
+				if (this.chbPasswords.Checked)
 				{
 					global::System.Diagnostics.Process.Start("rundll32.exe", "InetCpl.cpl,ClearMyTracksByProcess 32");
 				}
@@ -140,8 +133,7 @@ namespace EvtaBex
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = (disposing && this.components != null);
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}

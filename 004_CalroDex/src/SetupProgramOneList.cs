@@ -24,20 +24,20 @@ namespace CalroDex
         {
             // FindInt returns -1 for a missing or unparsable tag, so a missing ID reads as -1, not
             // 0.
-            get { try { return Convert.ToInt64(FindInt("ID")); } catch { return 0; } }
-            set { try { SetInt("ID", Convert.ToInt64(value)); } catch { } }
+            get { try { return FindInt("ID"); } catch { return 0; } }
+            set { try { SetInt("ID", value); } catch { } }
         }
         [System.Xml.Serialization.XmlIgnore()]
         public long iCommentScore
         {
-            get { try { return Convert.ToInt64(FindInt("SCORE")); } catch { return 0; } }
-            set { try { SetInt("SCORE", Convert.ToInt64(value)); } catch { } }
+            get { try { return FindInt("SCORE"); } catch { return 0; } }
+            set { try { SetInt("SCORE", value); } catch { } }
         }
         [System.Xml.Serialization.XmlIgnore()]
         public int iCommentCnt
         {
             get { try { return Convert.ToInt32(FindInt("CMT_CNT")); } catch { return 0; } }
-            set { try { SetInt("CMT_CNT", Convert.ToInt64(value)); } catch { } }
+            set { try { SetInt("CMT_CNT", value); } catch { } }
         }
         /// <summary>
         /// Kept as the "Comment" element so saved files keep their element name even if this field
@@ -74,8 +74,7 @@ namespace CalroDex
                     spos += 2;
                     spos += _name.Length;
                     String strdata = IntData.Substring(spos, epos - spos);
-                    long val = Convert.ToInt64(strdata);
-                    return val;
+                    return Convert.ToInt64(strdata);
                 }
                 catch { }
                 return -1;
@@ -120,8 +119,7 @@ namespace CalroDex
                     spos += 2;
                     spos += _name.Length;
                     String strdata = IntData.Substring(spos, epos - spos);
-                    Boolean val = Convert.ToBoolean(strdata);
-                    return val;
+                    return Convert.ToBoolean(strdata);
                 }
                 catch { }
                 return false;

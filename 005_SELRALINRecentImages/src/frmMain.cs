@@ -221,7 +221,7 @@ namespace SELRALINRecentImages
                         try
                         {
                             Image img = System.Drawing.Image.FromFile(recentImage.sValue);
-                            Image imgThumb = img.GetThumbnailImage(32, 32, null, new System.IntPtr());
+                            Image imgThumb = img.GetThumbnailImage(32, 32, null, System.IntPtr.Zero);
                             img.Dispose();
 
                             m_ImgList.Images.Add(imgThumb);
@@ -292,7 +292,7 @@ namespace SELRALINRecentImages
                         // bytes than characters in the system default encoding. For example,
                         // "사진.jpg" is 6 characters but 8 bytes under a Korean code page.
                         if (selralinRecent.Type == SELRALINRecentImage.Attribute.HIDDEN &&
-                            selralinRecent.HiddenPath.Length != System.Text.UnicodeEncoding.Default.GetByteCount(selralinRecent.HiddenPath))
+                            selralinRecent.HiddenPath.Length != System.Text.Encoding.Default.GetByteCount(selralinRecent.HiddenPath))
                             bRemoveable = false;
                     }
                     catch

@@ -388,15 +388,15 @@ namespace LanneVia.Processes
                     Console.WriteLine("exist:" + getP.ToString());
                     // MainModule can throw for protected or other-bitness processes. Those events
                     // are caught and never logged.
-                    Console.WriteLine("Module:" + getP.MainModule.FileName.ToString());
+                    Console.WriteLine("Module:" + getP.MainModule.FileName);
 
                     // A filter matches when the process's full path occurs anywhere inside a
                     // filter line, ignoring case. A filter that holds only part of a path does not
                     // match.
-                    List<string> isFilter = sFilters.FindAll(s => s.IndexOf(getP.MainModule.FileName.ToString(), StringComparison.OrdinalIgnoreCase) >= 0);
+                    List<string> isFilter = sFilters.FindAll(s => s.IndexOf(getP.MainModule.FileName, StringComparison.OrdinalIgnoreCase) >= 0);
                     if (isFilter == null || isFilter.Count == 0)
                     {
-                        AddLog(getP.MainModule.FileName.ToString());
+                        AddLog(getP.MainModule.FileName);
                     }
                     getP.Dispose();
                 }

@@ -20,7 +20,7 @@ namespace LanneVia.Remove
             // oPageName is read before InitializeComponent; it only returns a constant, so this
             // order is safe to keep.
             _forminfo.AddObserver(oPageName, this);
-            _formList.Add(oPageName, (BasicForm)this);
+            _formList.Add(oPageName, this);
             InitializeComponent();
             //메뉴
             InitComponent();
