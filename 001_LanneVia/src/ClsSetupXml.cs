@@ -71,8 +71,8 @@ namespace LanneVia
 				}
 				else
 				{
-					XmlNode _nd11 = xmlDoc.CreateElement("", "Configuration", "");
-					xmlDoc.AppendChild(_nd11);
+					XmlNode _ndRoot = xmlDoc.CreateElement("", "Configuration", "");
+					xmlDoc.AppendChild(_ndRoot);
 					xmlDoc.Save(XML_PATH);
 				}
 			}

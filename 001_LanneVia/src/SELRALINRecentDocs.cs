@@ -55,8 +55,8 @@ namespace LanneVia
 			try
 			{
 				//MS 최근문서 폴더 추가 경로(XP, Vista)
-				string strPath1 = LanneViaUtils.ConvertRealPath("%APPDATA") + @"\Microsoft\Office\Recent";
-				di = new DirectoryInfo(strPath1);
+				string strPath = LanneViaUtils.ConvertRealPath("%APPDATA") + @"\Microsoft\Office\Recent";
+				di = new DirectoryInfo(strPath);
 				foreach (FileInfo fi in di.GetFiles())
 				{
 					string strFullName = fi.FullName;
