@@ -419,7 +419,7 @@ namespace LanneVia.Processes
         #endregion
 
         private System.Collections.Generic.List<string> sFilters = new List<string>();
-        private readonly string DataPath = System.IO.Path.Combine(LanneVia.GLOBAL.Instance.DataPath, "processwatch.txt");
+        private readonly string FilterFilePath = System.IO.Path.Combine(LanneVia.GLOBAL.Instance.DataPath, "processwatch.txt");
 
         #region event
 
@@ -460,17 +460,17 @@ namespace LanneVia.Processes
         private void ReloadFilter()
         {
             ProcessDBs.Ins.aa = 1;
-            if (!System.IO.File.Exists(DataPath))
+            if (!System.IO.File.Exists(FilterFilePath))
             {
                 // On first run a commented sample file is written so that the read below always
                 // finds a file.
-                CreateDataPath();
+                CreateFilterFile();
             }
                                             
             this.sFilters.Clear();
             string sFilterOneLine = "";
             int cmtIndex = -1;
-            using (System.IO.Stream sFileStream = new System.IO.FileStream(DataPath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+            using (System.IO.Stream sFileStream = new System.IO.FileStream(FilterFilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
             using (System.IO.StreamReader s = new System.IO.StreamReader(sFileStream, System.Text.Encoding.Default))
             {
                 string _allText = s.ReadToEnd();
@@ -512,7 +512,7 @@ namespace LanneVia.Processes
             }
 
             // 필터에 이름 추가
-            using (System.IO.Stream sFileStream = new System.IO.FileStream(DataPath, System.IO.FileMode.Append, System.IO.FileAccess.Write))
+            using (System.IO.Stream sFileStream = new System.IO.FileStream(FilterFilePath, System.IO.FileMode.Append, System.IO.FileAccess.Write))
             using (System.IO.StreamWriter s = new System.IO.StreamWriter(sFileStream, System.Text.Encoding.Default))
             {
                 s.Write(strb);
@@ -569,7 +569,7 @@ namespace LanneVia.Processes
         /// <summary>
         /// 감시 예외 목록 파일을 생성합니다.
         /// </summary>
-        private void CreateDataPath()
+        private void CreateFilterFile()
         {
             // AppendLine is not used for the first text, so it ends without a newline and the next
             // comment line is joined onto it, which is harmless because both are comments.
@@ -580,7 +580,7 @@ namespace LanneVia.Processes
             filter.AppendLine("# ======== 하단 목록 (추가하시면 됩니다.)=============");
             filter.AppendLine("C:\\Windows\\system32\\calc.exe    # 계산기 실행시 로그에 기록하지 않게 합니다. (샘플)");
             
-            using (System.IO.Stream sFileStream = new System.IO.FileStream(DataPath, System.IO.FileMode.Create, System.IO.FileAccess.Write))
+            using (System.IO.Stream sFileStream = new System.IO.FileStream(FilterFilePath, System.IO.FileMode.Create, System.IO.FileAccess.Write))
             using (System.IO.StreamWriter s = new System.IO.StreamWriter(sFileStream, System.Text.Encoding.Default))
             { 
                 s.Write(filter.ToString());
