@@ -562,7 +562,7 @@ namespace LanneVia.Processes
         {
             // The filter file opens in the shell's default editor. Edits apply only after
             // ReloadFilter runs again.
-            System.Diagnostics.Process.Start(System.IO.Path.Combine(GLOBAL.Instance.DataPath, "processwatch.txt"));
+            System.Diagnostics.Process.Start(FilterFilePath);
         }
         #endregion
 
